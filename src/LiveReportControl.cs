@@ -55,7 +55,7 @@ namespace GarteTo.Examples.RSS
             customerID = e.Hyperlink;
             this.reportManager1.Reports[1].RenderDocument();
             // The preview is modal and is disposed once it closes.
-            using (PreviewForm pf = new PreviewForm(this.reportManager1.Reports[1]))
+            using (GarteTo.Reporting.View.PreviewForm pf = new GarteTo.Reporting.View.PreviewForm(this.reportManager1.Reports[1]))
             {
                 pf.WindowState = FormWindowState.Maximized;
                 pf.ShowDialog();

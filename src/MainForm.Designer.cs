@@ -41,6 +41,9 @@ namespace GarteTo.Examples.RSS
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.pictureBox2 = new System.Windows.Forms.PictureBox();
 			this.alvoliaLinkButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+			this.previewInWindowButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+			this.languageButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+			this.closeButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.tableLayoutPanel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.splitPanel)).BeginInit();
@@ -277,6 +280,9 @@ namespace GarteTo.Examples.RSS
 			this.panel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel1.BackgroundImage")));
 			this.panel1.Controls.Add(this.pictureBox2);
 			this.panel1.Controls.Add(this.alvoliaLinkButton);
+			this.panel1.Controls.Add(this.previewInWindowButton);
+			this.panel1.Controls.Add(this.languageButton);
+			this.panel1.Controls.Add(this.closeButton);
 			this.panel1.Controls.Add(this.pictureBox1);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.lp.SetLocalization(this.panel1, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, new GarteTo.Framework.Localization.LocalizationBind[0]));
@@ -324,6 +330,51 @@ namespace GarteTo.Examples.RSS
 			this.alvoliaLinkButton.TabStop = false;
 			this.alvoliaLinkButton.Values.Text = "www.reportvendor.example";
 			this.alvoliaLinkButton.Click += new System.EventHandler(this.alvoliaLinkButton_Click);
+			// 
+			// previewInWindowButton
+			// 
+			this.previewInWindowButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lp.SetLocalization(this.previewInWindowButton, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, new GarteTo.Framework.Localization.LocalizationBind[]
+			{
+				new GarteTo.Framework.Localization.LocalizationBind("Reporting.SamplesCenter", "PreviewInWindow", "Text", "Preview in window")
+			}));
+			this.previewInWindowButton.Location = new System.Drawing.Point(404, 25);
+			this.previewInWindowButton.Name = "previewInWindowButton";
+			this.previewInWindowButton.Size = new System.Drawing.Size(130, 33);
+			this.previewInWindowButton.TabIndex = 997;
+			this.previewInWindowButton.TabStop = false;
+			this.previewInWindowButton.Values.Text = "Preview in window";
+			this.previewInWindowButton.Click += new System.EventHandler(this.PreviewInWindowBtn_Click);
+			// 
+			// languageButton
+			// 
+			this.languageButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lp.SetLocalization(this.languageButton, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, new GarteTo.Framework.Localization.LocalizationBind[]
+			{
+				new GarteTo.Framework.Localization.LocalizationBind("Reporting.SamplesCenter", "Language", "Text", "Language")
+			}));
+			this.languageButton.Location = new System.Drawing.Point(538, 25);
+			this.languageButton.Name = "languageButton";
+			this.languageButton.Size = new System.Drawing.Size(70, 33);
+			this.languageButton.TabIndex = 998;
+			this.languageButton.TabStop = false;
+			this.languageButton.Values.Text = "Language";
+			this.languageButton.Click += new System.EventHandler(this.LanguageButton_Click);
+			// 
+			// closeButton
+			// 
+			this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lp.SetLocalization(this.closeButton, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, new GarteTo.Framework.Localization.LocalizationBind[]
+			{
+				new GarteTo.Framework.Localization.LocalizationBind("Reporting.SamplesCenter", "Close", "Text", "Close")
+			}));
+			this.closeButton.Location = new System.Drawing.Point(612, 25);
+			this.closeButton.Name = "closeButton";
+			this.closeButton.Size = new System.Drawing.Size(68, 33);
+			this.closeButton.TabIndex = 999;
+			this.closeButton.TabStop = false;
+			this.closeButton.Values.Text = "Close";
+			this.closeButton.Click += new System.EventHandler(this.CloseButton_Click);
 			// 
 			// pictureBox1
 			// 
@@ -395,6 +446,9 @@ namespace GarteTo.Examples.RSS
 		private ComponentFactory.Krypton.Navigator.KryptonPage descriptionPage;
 		private ReportSharpShooterSamplesCenter.Controls.DescriptionText descriptionLabel;
 		private ComponentFactory.Krypton.Toolkit.KryptonButton alvoliaLinkButton;
+		private ComponentFactory.Krypton.Toolkit.KryptonButton previewInWindowButton;
+		private ComponentFactory.Krypton.Toolkit.KryptonButton languageButton;
+		private ComponentFactory.Krypton.Toolkit.KryptonButton closeButton;
 		private System.Windows.Forms.ImageList treeImages;
 		private System.Windows.Forms.WebBrowser codeBrowser;
 		private System.Windows.Forms.WebBrowser descriptionBrowser;

@@ -1,0 +1,56 @@
+using System.Windows.Forms;
+using GarteTo.Examples.RSS.Core;
+using GarteTo.Reporting.Components;
+
+namespace GarteTo.Examples.RSS
+{
+	/// <summary>
+	/// What the samples repeat: a viewer showing the report of one inline slot, whose manager
+	/// reads the tables of the NWind data set. A sample derives from it and says only what
+	/// differs: its template, and the data it fills.
+	/// </summary>
+	public partial class SampleReportControl : UserControl, IReportControl
+	{
+		public SampleReportControl()
+		{
+			InitializeComponent();
+		}
+
+		#region IReportControl Members
+
+		ReportSlot IReportControl.GetReportSlot()
+		{
+			return inlineReportSlot1;
+		}
+
+		void IReportControl.PrepareData()
+		{
+			PrepareData();
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Fills the tables the sample's report reads; by default the customers.
+		/// </summary>
+		protected virtual void PrepareData()
+		{
+			customersTableAdapter1.Fill(nWindDataSet1.Customers);
+		}
+
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			lp.Localize();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

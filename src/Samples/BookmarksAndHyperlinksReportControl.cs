@@ -1,0 +1,9 @@
+namespace GarteTo.Examples.RSS
+{
+	/// <summary>
+	/// Customers with bookmarks and hyperlinks.
+	/// </summary>
+	public class BookmarksAndHyperlinksReportControl : SampleReportControl
+	{
+	}
+}

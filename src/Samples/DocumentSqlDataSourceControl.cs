@@ -1,0 +1,9 @@
+namespace GarteTo.Examples.RSS
+{
+	/// <summary>
+	/// The SQL data source set in the document template.
+	/// </summary>
+	public class DocumentSqlDataSourceControl : SampleReportControl
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace GarteTo.Examples.RSS
+{
+	/// <summary>
+	/// The employees with their photos.
+	/// </summary>
+	public class PicturesReportControl : SampleReportControl
+	{
+	}
+}

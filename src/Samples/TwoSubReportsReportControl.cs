@@ -1,0 +1,9 @@
+namespace GarteTo.Examples.RSS
+{
+	/// <summary>
+	/// A report made of several templates rendered together.
+	/// </summary>
+	public class TwoSubReportsReportControl : SampleReportControl
+	{
+	}
+}

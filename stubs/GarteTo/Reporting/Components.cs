@@ -1,0 +1,416 @@
+// Stand-in for the reporting library, written from its callers: report manager, report slots and data sources.
+namespace GarteTo.Reporting.Data
+{
+	using GarteTo.Reporting.DOM;
+
+	/// <summary>Named data sources.</summary>
+	public interface IDataSourceManager
+	{
+		/// <summary>The names, in the order they were given.</summary>
+		string[] Names { get; }
+
+		/// <summary>The data source of that name, or null.</summary>
+		object this[string name] { get; }
+	}
+
+	/// <summary>Finds a data source by name.</summary>
+	public interface IDataSourceResolver
+	{
+		/// <summary>The data source of that name, or null.</summary>
+		object ResolveDataSource(string name);
+	}
+
+	/// <summary>Finds a template by name, for sub-reports and master reports.</summary>
+	public interface ISubReportsResolver
+	{
+		/// <summary>The template of that name, or null.</summary>
+		Document ResolveSubReport(string name);
+	}
+}
+
+namespace GarteTo.Reporting.Rendering
+{
+	/// <summary>Base class of the code compiled from a report's script and binding expressions.</summary>
+	public class ReportScriptBase
+	{
+	}
+}
+
+namespace GarteTo.Reporting.Components
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Collections.ObjectModel;
+	using System.ComponentModel;
+	using System.Drawing.Printing;
+	using System.Linq;
+	using System.Windows.Forms;
+	using GarteTo.Reporting.Data;
+	using GarteTo.Reporting.DOM;
+
+	#region Event args and delegates
+
+	/// <summary>Raised before rendering so the host can set the template's parameters.</summary>
+	public class GetReportParameterEventArgs : EventArgs
+	{
+		/// <summary>Creates the args.</summary>
+		public GetReportParameterEventArgs(string templateName, ParameterCollection parameters)
+		{
+			TemplateName = templateName;
+			Parameters = parameters;
+		}
+
+		/// <summary>Name of the template being rendered.</summary>
+		public string TemplateName { get; private set; }
+
+		/// <summary>The template's parameters; set their values.</summary>
+		public ParameterCollection Parameters { get; private set; }
+	}
+
+	/// <summary>Handles <see cref="ReportSlot.GetReportParameter"/>.</summary>
+	public delegate void GetReportParameterEventHandler(object sender, GetReportParameterEventArgs e);
+
+	/// <summary>A click on a hyperlink of a rendered report.</summary>
+	public class HyperlinkEventArgs : EventArgs
+	{
+		/// <summary>Creates the args.</summary>
+		public HyperlinkEventArgs(string hyperlink)
+		{
+			Hyperlink = hyperlink;
+		}
+
+		/// <summary>The link.</summary>
+		public string Hyperlink { get; private set; }
+
+		/// <summary>Set when the host has handled the click.</summary>
+		public bool Handled { get; set; }
+	}
+
+	/// <summary>Handles <see cref="ReportSlot.HyperlinkClick"/>.</summary>
+	public delegate void HyperlinkEventHandler(object sender, HyperlinkEventArgs e);
+
+	/// <summary>Asks the host for a template by name.</summary>
+	public class ResolveSubReportEventArgs : EventArgs
+	{
+		/// <summary>Creates the args.</summary>
+		public ResolveSubReportEventArgs(string templateName)
+		{
+			TemplateName = templateName;
+		}
+
+		/// <summary>The name asked for.</summary>
+		public string TemplateName { get; private set; }
+
+		/// <summary>The template found; null leaves the search to the manager.</summary>
+		public Document Template { get; set; }
+	}
+
+	/// <summary>Handles <see cref="ReportManager.ResolveSubReport"/>.</summary>
+	public delegate void ResolveSubReportEventHandler(object sender, ResolveSubReportEventArgs args);
+
+	/// <summary>An error while rendering.</summary>
+	public class RenderingErrorEventArgs : EventArgs
+	{
+		/// <summary>Creates the args.</summary>
+		public RenderingErrorEventArgs(Exception exception)
+		{
+			Exception = exception;
+		}
+
+		/// <summary>The error.</summary>
+		public Exception Exception { get; private set; }
+
+		/// <summary>Set to stop the error from being thrown.</summary>
+		public bool Handled { get; set; }
+	}
+
+	#endregion
+
+	#region ObjectPointerCollection
+
+	/// <summary>Data sources by name.</summary>
+	public class ObjectPointerCollection : IDataSourceManager, ICloneable
+	{
+		private readonly Dictionary<string, object> items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private readonly List<string> names = new List<string>();
+
+		/// <summary>Pairs each name with the value at the same index.</summary>
+		public ObjectPointerCollection(string[] names, object[] values)
+		{
+			for (int i = 0; i < names.Length; i++)
+			{
+				this.names.Add(names[i]);
+				items[names[i]] = values[i];
+			}
+		}
+
+		/// <summary>The names.</summary>
+		public string[] Names
+		{
+			get { return names.ToArray(); }
+		}
+
+		/// <summary>The data source of that name, or null.</summary>
+		public object this[string name]
+		{
+			get
+			{
+				object value;
+				return name != null && items.TryGetValue(name, out value) ? value : null;
+			}
+		}
+
+		/// <summary>A collection with the same names and data sources.</summary>
+		public object Clone()
+		{
+			return new ObjectPointerCollection(Names, names.Select(n => items[n]).ToArray());
+		}
+	}
+
+	#endregion
+
+	#region ReportManager
+
+	/// <summary>Holds the data sources and the report slots of a form.</summary>
+	public class ReportManager : Component, ISubReportsResolver, IDataSourceResolver
+	{
+		/// <summary>Creates a manager.</summary>
+		public ReportManager()
+		{
+			DataSources = new ObjectPointerCollection(new string[0], new object[0]);
+			Reports = new ReportSlotCollection(this);
+		}
+
+		/// <summary>Creates a manager in the container.</summary>
+		public ReportManager(IContainer container)
+			: this()
+		{
+			container.Add(this);
+		}
+
+		/// <summary>Data sources that data bands name.</summary>
+		public ObjectPointerCollection DataSources { get; set; }
+
+		/// <summary>The slots; adding one sets its manager.</summary>
+		public ReportSlotCollection Reports { get; private set; }
+
+		/// <summary>Registry key of the stored settings.</summary>
+		public string StringRegKey { get; set; }
+
+		/// <summary>Owner of the report dialogs.</summary>
+		public Form OwnerForm { get; set; }
+
+		/// <summary>Asks the host for a sub-report or master template.</summary>
+		public event ResolveSubReportEventHandler ResolveSubReport;
+
+		/// <summary>Raised after each slot's own event, before rendering.</summary>
+		public event GetReportParameterEventHandler GetReportParameter;
+
+		internal void OnGetReportParameter(object sender, GetReportParameterEventArgs e)
+		{
+			GetReportParameter?.Invoke(sender, e);
+		}
+
+		/// <summary>The template from <see cref="ResolveSubReport"/>, else from the slot whose ReportName is the name.</summary>
+		Document ISubReportsResolver.ResolveSubReport(string name)
+		{
+			ResolveSubReportEventArgs args = new ResolveSubReportEventArgs(name);
+			ResolveSubReport?.Invoke(this, args);
+			if (args.Template != null)
+				return args.Template;
+			ReportSlot slot = Reports.FirstOrDefault(s => !string.IsNullOrEmpty(name) && s.ReportName == name);
+			return slot == null ? null : slot.LoadReport();
+		}
+
+		/// <summary>The data source of that name, or null.</summary>
+		public object ResolveDataSource(string name)
+		{
+			return DataSources == null ? null : DataSources[name];
+		}
+	}
+
+	/// <summary>The slots of a manager.</summary>
+	public class ReportSlotCollection : Collection<ReportSlot>
+	{
+		private readonly ReportManager manager;
+
+		internal ReportSlotCollection(ReportManager manager)
+		{
+			this.manager = manager;
+		}
+
+		/// <summary>Adds the slots.</summary>
+		public void AddRange(ReportSlot[] slots)
+		{
+			foreach (ReportSlot slot in slots)
+				Add(slot);
+		}
+
+		/// <summary>Inserts a slot and sets its manager.</summary>
+		protected override void InsertItem(int index, ReportSlot item)
+		{
+			base.InsertItem(index, item);
+			item.Manager = manager;
+		}
+	}
+
+	#endregion
+
+	#region Report slots
+
+	/// <summary>Something that gives a rendered report.</summary>
+	public interface IReportSource
+	{
+		/// <summary>The rendered report, or null.</summary>
+		Document Document { get; }
+
+		/// <summary>Renders the report again.</summary>
+		void RenderDocument();
+
+		/// <summary>Raised after each rendering.</summary>
+		event EventHandler Rendered;
+	}
+
+	/// <summary>Holds a template and renders it.</summary>
+	public abstract class ReportSlot : Component, IReportSource
+	{
+		/// <summary>Creates a slot.</summary>
+		protected ReportSlot()
+		{
+		}
+
+		/// <summary>Creates a slot in the container.</summary>
+		protected ReportSlot(IContainer container)
+		{
+			container.Add(this);
+		}
+
+		/// <summary>The manager whose Reports hold this slot.</summary>
+		public ReportManager Manager { get; internal set; }
+
+		/// <summary>Name by which sub-reports and master reports find this template.</summary>
+		public string ReportName { get; set; }
+
+		/// <summary>Base class of the compiled script; null means <see cref="Rendering.ReportScriptBase"/>.</summary>
+		public Type ReportScriptType { get; set; }
+
+		/// <summary>The rendered report; null until rendered or after a failed rendering.</summary>
+		public Document Document { get; private set; }
+
+		/// <summary>An error while rendering.</summary>
+		public event EventHandler<RenderingErrorEventArgs> RenderingError;
+
+		/// <summary>Raised before rendering so the host can set parameters.</summary>
+		public event GetReportParameterEventHandler GetReportParameter;
+
+		/// <summary>A click on a hyperlink in a viewer of this slot.</summary>
+		public event HyperlinkEventHandler HyperlinkClick;
+
+		/// <summary>Raised after each rendering.</summary>
+		public event EventHandler Rendered;
+
+		/// <summary>Reads the template; null when there is none.</summary>
+		public abstract Document LoadReport();
+
+		/// <summary>Stores the template.</summary>
+		public abstract void SaveReport(Document document);
+
+		/// <summary>Renders the report.</summary>
+		public void Prepare()
+		{
+			RenderDocument();
+		}
+
+		/// <summary>Loads the template, asks for its parameters (slot, then manager), renders it into <see cref="Document"/>.
+		/// An error raises <see cref="RenderingError"/> and is thrown unless handled.</summary>
+		public void RenderDocument()
+		{
+			try
+			{
+				Document template = LoadReport();
+				if (template != null)
+				{
+					GetReportParameterEventArgs e = new GetReportParameterEventArgs(template.Name, template.Parameters);
+					GetReportParameter?.Invoke(this, e);
+					if (Manager != null)
+						Manager.OnGetReportParameter(this, e);
+				}
+				Document = template == null ? null : Render(template);
+			}
+			catch (Exception exception)
+			{
+				Document = null;
+				RenderingErrorEventArgs e = new RenderingErrorEventArgs(exception);
+				RenderingError?.Invoke(this, e);
+				if (!e.Handled)
+					throw;
+			}
+			Rendered?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>Renders a template whose parameters are set. For now: a copy of it marked as not a template.</summary>
+		protected virtual Document Render(Document template)
+		{
+			Document document = DocumentSerializer.Load(DocumentSerializer.Save(template));
+			for (int i = 0; i < template.Parameters.Count; i++)
+				document.Parameters[i].Value = template.Parameters[i].Value;
+			document.IsTemplate = false;
+			return document;
+		}
+
+		/// <summary>Opens the template in the designer.</summary>
+		public virtual void DesignTemplate(bool modal)
+		{
+			throw new NotSupportedException("The report designer is not available yet.");
+		}
+
+		/// <summary>Raises <see cref="HyperlinkClick"/>.</summary>
+		protected internal virtual void OnHyperlinkClick(HyperlinkEventArgs e)
+		{
+			HyperlinkClick?.Invoke(this, e);
+		}
+	}
+
+	/// <summary>A slot whose template is kept as XML in <see cref="DocumentStream"/>.</summary>
+	public class InlineReportSlot : ReportSlot
+	{
+		/// <summary>Creates a slot.</summary>
+		public InlineReportSlot()
+		{
+		}
+
+		/// <summary>Creates a slot in the container.</summary>
+		public InlineReportSlot(IContainer container)
+			: base(container)
+		{
+		}
+
+		/// <summary>The template as XML (see <see cref="DocumentSerializer"/>).</summary>
+		public string DocumentStream { get; set; }
+
+		/// <summary>Reads the template from <see cref="DocumentStream"/>.</summary>
+		public override Document LoadReport()
+		{
+			return DocumentSerializer.Load(DocumentStream);
+		}
+
+		/// <summary>Writes the template into <see cref="DocumentStream"/>.</summary>
+		public override void SaveReport(Document document)
+		{
+			DocumentStream = DocumentSerializer.Save(document);
+		}
+	}
+
+	#endregion
+
+	#region ReportPrintDocument
+
+	/// <summary>Prints the rendered report of its source.</summary>
+	public class ReportPrintDocument : PrintDocument
+	{
+		/// <summary>The slot whose report is printed.</summary>
+		public IReportSource Source { get; set; }
+	}
+
+	#endregion
+}
