@@ -35,6 +35,8 @@ INSERT INTO Employees VALUES
 (4,'Brandt','Laura','Sales Manager','Ms.','1975-03-04','2014-10-17','14 Garrett Hill','London',NULL,'SW1 8JR','UK','(71) 555-4848','3453',NULL,'Laura manages the European sales office.',1),
 (5,'Ashworth','Peter','Sales Representative','Mr.','1986-07-02','2017-10-17','Coventry House, Miner Rd.','London',NULL,'EC2 7JR','UK','(71) 555-7773','428',NULL,'Peter covers the UK and Scandinavian customers.',4),
 (6,'Cole','Janet','Inside Sales Coordinator','Ms.','1980-01-09','2016-03-05','4726 11th Ave. N.E.','Seattle','WA','98105','USA','(206) 555-1189','2344',NULL,'Janet reads and writes French.',1);
+-- One placeholder portrait (a PNG) for every employee.
+UPDATE Employees SET Photo=X'89504E470D0A1A0A0000000D4948445200000018000000200802000000873C2F6F000000614944415478DAEDD4BB0900201003D08CEA04CEE082B6D68E6227E20F3D835C7190FA3509414C991218A403723E749140A3B2B770A56C2CDC2A2BCB2011446B8DB923E6B2ED46BEB4C619E48932B52053460B62A5B3F0A2B4964EE845A9963EA800D9E31CD56C899C060000000049454E44AE426082';
 
 INSERT INTO Categories VALUES
 (1,'Beverages','Soft drinks, coffees, teas, beers and ales'),

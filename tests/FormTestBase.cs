@@ -76,7 +76,12 @@ namespace GarteTo.Examples.RSS.Tests
 
 		protected static T Get<T>(object target, string field)
 		{
-			return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy).GetValue(target);
+			for (System.Type type = target.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (info != null)
+					return (T)info.GetValue(target);
+			}
 		}
 
 		protected static T Find<T>(Control parent, Predicate<T> match) where T : Control

@@ -83,7 +83,7 @@ namespace GarteTo.Framework.Windows.Forms
 	public class FrameworkFormFactory
 	{
 		/// <summary>The factory in use.</summary>
-		public static FrameworkFormFactory Factory { get; set; } = new FrameworkFormFactory();
+		public static FrameworkFormFactory Factory { get; } = new FrameworkFormFactory();
 
 		/// <summary>Makes the dialog that chooses <see cref="Language.CurrentLanguage"/>.</summary>
 		public virtual ISelectLanguageForm CreateSelectLanguageForm()
@@ -102,7 +102,7 @@ namespace GarteTo.Framework.Windows.Forms
 
 	#region SelectLanguageForm
 
-	/// <summary>Lists the available languages; OK makes the chosen one current.</summary>
+	/// <summary>Lists the available languages, the current one selected; OK makes the chosen one current.</summary>
 	internal class SelectLanguageForm : Form, ISelectLanguageForm
 	{
 		private readonly ListBox list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
@@ -126,11 +126,6 @@ namespace GarteTo.Framework.Windows.Forms
 			FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
 			Button cancel = new Button { Text = Language.CurrentLanguage.GetString("Common.Dialogs", "Cancel", "Cancel"), DialogResult = DialogResult.Cancel };
 			Button ok = new Button { Text = Language.CurrentLanguage.GetString("Common.Dialogs", "OK", "OK"), DialogResult = DialogResult.OK };
-			ok.Click += delegate
-			{
-				if (list.SelectedItem != null)
-					Language.CurrentLanguage = (Language)list.SelectedItem;
-			};
 			buttons.Controls.Add(cancel);
 			buttons.Controls.Add(ok);
 			Controls.Add(list);
@@ -147,6 +142,15 @@ namespace GarteTo.Framework.Windows.Forms
 		}
 
 		private bool isVisiblePanel;
+
+		/// <summary>Shows the dialog; closed with OK, however it was answered, the chosen language becomes current.</summary>
+		DialogResult ISelectLanguageForm.ShowDialog()
+		{
+			DialogResult result = ShowDialog();
+			if (result == DialogResult.OK && list.SelectedItem != null)
+				Language.CurrentLanguage = (Language)list.SelectedItem;
+			return result;
+		}
 	}
 
 	#endregion

@@ -5,15 +5,22 @@ namespace GarteTo.Framework.Localization
 	using System.Collections.Generic;
 	using System.Collections.ObjectModel;
 	using System.ComponentModel;
+	using System.IO;
 	using System.Reflection;
-	using System.Windows.Forms;
+	using System.Xml;
 
 	#region Language
 
-	/// <summary>A user interface language: answers texts by section and key.</summary>
+	/// <summary>
+	/// A user interface language: answers texts by section and key. The default language is
+	/// built in; the others are the files <c>Languages\*.xml</c> beside the program, each
+	/// <c>&lt;Language Name="..."&gt;&lt;Section Name="..."&gt;&lt;String Key="..."&gt;text&lt;/String&gt;</c>.
+	/// </summary>
 	public class Language
 	{
 		private static readonly List<Language> languages = new List<Language>();
+		private static Language current;
+		private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
 
 		/// <summary>The built-in language: it answers the default texts it is given.</summary>
 		public static readonly Language DefaultLanguage = new Language("English");
@@ -21,19 +28,43 @@ namespace GarteTo.Framework.Localization
 		static Language()
 		{
 			languages.Add(DefaultLanguage);
-			CurrentLanguage = DefaultLanguage;
+			current = DefaultLanguage;
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages");
+			if (Directory.Exists(folder))
+				foreach (string file in Directory.GetFiles(folder, "*.xml"))
+					languages.Add(Load(file));
 		}
 
-		/// <summary>Creates a language.</summary>
-		protected Language(string name)
+		private Language(string name)
 		{
 			Name = name;
 		}
 
-		/// <summary>The language in use.</summary>
-		public static Language CurrentLanguage { get; set; }
+		private static Language Load(string file)
+		{
+			XmlDocument document = new XmlDocument();
+			document.Load(file);
+			Language language = new Language(document.DocumentElement.GetAttribute("Name"));
+			foreach (XmlElement section in document.DocumentElement.SelectNodes("Section"))
+				foreach (XmlElement text in section.SelectNodes("String"))
+					language.texts[section.GetAttribute("Name") + "\n" + text.GetAttribute("Key")] = text.InnerText;
+			return language;
+		}
 
-		/// <summary>The languages to choose from.</summary>
+		/// <summary>The language in use; setting another one localizes every living <see cref="LocalizationProvider"/>.</summary>
+		public static Language CurrentLanguage
+		{
+			get { return current; }
+			set
+			{
+				if (value == null || value == current)
+					return;
+				current = value;
+				LocalizationProvider.LocalizeAll();
+			}
+		}
+
+		/// <summary>The languages to choose from, the default one first.</summary>
 		public static ReadOnlyCollection<Language> Languages
 		{
 			get { return languages.AsReadOnly(); }
@@ -43,9 +74,10 @@ namespace GarteTo.Framework.Localization
 		public string Name { get; private set; }
 
 		/// <summary>The text for the key in the section, or the default text.</summary>
-		public virtual string GetString(string section, string key, string defaultValue)
+		public string GetString(string section, string key, string defaultValue)
 		{
-			return defaultValue;
+			string text;
+			return texts.TryGetValue(section + "\n" + key, out text) ? text : defaultValue;
 		}
 
 		/// <summary>The name.</summary>
@@ -73,7 +105,7 @@ namespace GarteTo.Framework.Localization
 		bool IsVisiblePanel { get; set; }
 
 		/// <summary>Shows the dialog; OK means a language was chosen.</summary>
-		DialogResult ShowDialog();
+		System.Windows.Forms.DialogResult ShowDialog();
 	}
 
 	#endregion
@@ -98,7 +130,7 @@ namespace GarteTo.Framework.Localization
 		/// <summary>Key in the section.</summary>
 		public string Key { get; private set; }
 
-		/// <summary>Property to set; a dotted path such as "Values.Text" is followed.</summary>
+		/// <summary>The string property to set.</summary>
 		public string PropertyName { get; private set; }
 
 		/// <summary>Text used when the language has none.</summary>
@@ -112,31 +144,38 @@ namespace GarteTo.Framework.Localization
 		public LocalizationBindCollection(LocalizationProvider provider, LocalizationBind[] binds)
 			: base(new List<LocalizationBind>(binds))
 		{
-			Provider = provider;
 		}
-
-		/// <summary>The provider that owns the binds.</summary>
-		public LocalizationProvider Provider { get; private set; }
 	}
 
 	#endregion
 
 	#region LocalizationProvider
 
-	/// <summary>Keeps localization binds per component and applies them.</summary>
+	/// <summary>Keeps localization binds per component and applies them, now and whenever the current language changes.</summary>
 	public class LocalizationProvider : Component
 	{
+		// Weak, so a provider whose form or control was dropped without being disposed can go.
+		private static readonly List<WeakReference> providers = new List<WeakReference>();
 		private readonly Dictionary<IComponent, LocalizationBindCollection> binds = new Dictionary<IComponent, LocalizationBindCollection>();
-
-		/// <summary>Creates a provider.</summary>
-		public LocalizationProvider()
-		{
-		}
 
 		/// <summary>Creates a provider in the container.</summary>
 		public LocalizationProvider(IContainer container)
 		{
 			container.Add(this);
+			providers.Add(new WeakReference(this));
+		}
+
+		/// <summary>Localizes every provider that is alive and not disposed.</summary>
+		internal static void LocalizeAll()
+		{
+			foreach (WeakReference reference in providers.ToArray())
+			{
+				LocalizationProvider provider = (LocalizationProvider)reference.Target;
+				if (provider == null)
+					providers.Remove(reference);
+				else
+					provider.Localize();
+			}
 		}
 
 		/// <summary>Sets the binds of a component.</summary>
@@ -157,21 +196,21 @@ namespace GarteTo.Framework.Localization
 					((ILocalize)component).Localize();
 		}
 
-		private static void SetText(object target, string path, string text)
+		/// <summary>Forgets the binds, so a language change leaves the disposed components alone.</summary>
+		protected override void Dispose(bool disposing)
 		{
-			string[] names = path.Split('.');
-			for (int i = 0; target != null && i < names.Length; i++)
-			{
-				PropertyInfo property = null;
-				for (Type type = target.GetType(); property == null && type != null; type = type.BaseType)
-					property = type.GetProperty(names[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-				if (property == null)
-					return;
-				if (i < names.Length - 1)
-					target = property.GetValue(target, null);
-				else if (property.CanWrite && property.PropertyType.IsAssignableFrom(typeof(string)))
-					property.SetValue(target, text, null);
-			}
+			binds.Clear();
+			base.Dispose(disposing);
+		}
+
+		private static void SetText(object target, string name, string text)
+		{
+			// The most derived declaration wins, so a property hidden with "new" is no ambiguous match.
+			PropertyInfo property = null;
+			for (Type type = target.GetType(); property == null && type != null; type = type.BaseType)
+				property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+			if (property != null && property.CanWrite && property.PropertyType == typeof(string))
+				property.SetValue(target, text, null);
 		}
 	}
 

@@ -28,14 +28,6 @@ namespace GarteTo.Reporting.Data
 	}
 }
 
-namespace GarteTo.Reporting.Rendering
-{
-	/// <summary>Base class of the code compiled from a report's script and binding expressions.</summary>
-	public class ReportScriptBase
-	{
-	}
-}
-
 namespace GarteTo.Reporting.Components
 {
 	using System;
@@ -274,6 +266,8 @@ namespace GarteTo.Reporting.Components
 	/// <summary>Holds a template and renders it.</summary>
 	public abstract class ReportSlot : Component, IReportSource
 	{
+		private Exception reported;
+
 		/// <summary>Creates a slot.</summary>
 		protected ReportSlot()
 		{
@@ -340,22 +334,26 @@ namespace GarteTo.Reporting.Components
 			catch (Exception exception)
 			{
 				Document = null;
-				RenderingErrorEventArgs e = new RenderingErrorEventArgs(exception);
-				RenderingError?.Invoke(this, e);
-				if (!e.Handled)
+				if (exception == reported || !Handle(exception))
 					throw;
 			}
 			Rendered?.Invoke(this, EventArgs.Empty);
 		}
 
-		/// <summary>Renders a template whose parameters are set. For now: a copy of it marked as not a template.</summary>
+		/// <summary>Raises <see cref="RenderingError"/>; true when a handler handled the error. An unhandled
+		/// error is not raised again when it leaves <see cref="RenderDocument"/>.</summary>
+		internal bool Handle(Exception exception)
+		{
+			RenderingErrorEventArgs e = new RenderingErrorEventArgs(exception);
+			RenderingError?.Invoke(this, e);
+			reported = e.Handled ? null : exception;
+			return e.Handled;
+		}
+
+		/// <summary>Renders a template whose parameters are set (see <see cref="Rendering.Renderer"/>).</summary>
 		protected virtual Document Render(Document template)
 		{
-			Document document = DocumentSerializer.Load(DocumentSerializer.Save(template));
-			for (int i = 0; i < template.Parameters.Count; i++)
-				document.Parameters[i].Value = template.Parameters[i].Value;
-			document.IsTemplate = false;
-			return document;
+			return new Rendering.Renderer(this, template).Render();
 		}
 
 		/// <summary>Opens the template in the designer.</summary>

@@ -118,6 +118,10 @@ namespace GarteTo.Reporting.DOM
 
 		/// <summary>Properties set from expressions when the report renders.</summary>
 		public Collection<ReportDataBinding> DataBindings { get; private set; }
+
+		/// <summary>In a rendered report, the template control this one was made from. Not saved.</summary>
+		[System.ComponentModel.Browsable(false)]
+		public ReportControl Template { get; set; }
 	}
 
 	/// <summary>Child controls; adding one sets its parent.</summary>

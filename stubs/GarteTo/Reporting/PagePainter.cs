@@ -1,0 +1,87 @@
+// Stand-in for the reporting library, written from its callers: lays out and draws the pages of a rendered report.
+namespace GarteTo.Reporting.Rendering
+{
+	using System;
+	using System.Drawing;
+	using GarteTo.Framework.Drawing;
+	using GarteTo.Reporting.DOM;
+
+	/// <summary>Finds the output controls of a page and draws them; shared by the export filters and the viewer.</summary>
+	public static class PagePainter
+	{
+		/// <summary>The font of text boxes without one.</summary>
+		public static readonly FontDescriptor DefaultFont = new FontDescriptor("Arial", 10);
+
+		/// <summary>Calls <paramref name="visit"/> for each visible text box and picture under the page, with its
+		/// bounds on the page in 1/100 inch: the locations of the controls holding it are added.</summary>
+		public static void Walk(ReportControl page, Action<ReportControl, RectangleF> visit)
+		{
+			Walk(page, 0, 0, visit);
+		}
+
+		private static void Walk(ReportControl parent, float x, float y, Action<ReportControl, RectangleF> visit)
+		{
+			foreach (ReportControl control in parent.Controls)
+			{
+				if (!control.Visible)
+					continue;
+				RectangleF bounds = new RectangleF(x + (float)control.Location.X, y + (float)control.Location.Y, (float)control.Size.X, (float)control.Size.Y);
+				if (control is TextBox || control is Picture)
+					visit(control, bounds);
+				Walk(control, bounds.X, bounds.Y, visit);
+			}
+		}
+
+		/// <summary>The text box's font, or the default one.</summary>
+		public static FontDescriptor FontOf(TextBox box)
+		{
+			return box.Font ?? DefaultFont;
+		}
+
+		/// <summary>The colour of a solid fill, else the given colour.</summary>
+		public static Color ColorOf(Fill fill, Color otherwise)
+		{
+			SolidFill solid = fill as SolidFill;
+			return solid != null ? solid.Color : otherwise;
+		}
+
+		/// <summary>The horizontal part of an alignment (first) or its vertical part.</summary>
+		public static StringAlignment Align(ContentAlignment alignment, bool horizontal)
+		{
+			int value = (int)alignment;
+			if (horizontal)
+				return (StringAlignment)(((value | value >> 4 | value >> 8) & 7) >> 1);
+			return value < 16 ? StringAlignment.Near : value < 256 ? StringAlignment.Center : StringAlignment.Far;
+		}
+
+		/// <summary>Draws the page's controls: fills, texts in their fonts and alignments, pictures. The graphics must
+		/// draw in 1/100 inch: on a pixel graphics, a ScaleTransform of DpiX / 100 and DpiY / 100 (times any zoom), as
+		/// libgdiplus draws nothing with the Inch page unit. Fonts are sized in world units, so they follow the scale.
+		/// Texts are not clipped to their boxes (libgdiplus would cut the accents of capitals). The page background is
+		/// left as it is.</summary>
+		public static void Draw(Graphics graphics, Page page)
+		{
+			Walk(page, delegate(ReportControl control, RectangleF bounds)
+			{
+				Picture picture = control as Picture;
+				if (picture != null)
+				{
+					if (picture.Image != null)
+						graphics.DrawImage(picture.Image, bounds);
+					return;
+				}
+				TextBox box = (TextBox)control;
+				if (box.Fill is SolidFill)
+					using (Brush fill = new SolidBrush(ColorOf(box.Fill, Color.White)))
+						graphics.FillRectangle(fill, bounds);
+				if (string.IsNullOrEmpty(box.Text))
+					return;
+				FontDescriptor descriptor = FontOf(box);
+				using (Font font = new Font(descriptor.Name, descriptor.Size * 100 / 72, descriptor.Style, GraphicsUnit.World))
+				using (Brush brush = new SolidBrush(ColorOf(box.TextFill, Color.Black)))
+				using (StringFormat format = new StringFormat(StringFormatFlags.NoClip) { Alignment = Align(box.TextAlign, true), LineAlignment = Align(box.TextAlign, false) })
+					graphics.DrawString(box.Text, font, brush, bounds, format);
+			});
+		}
+	}
+}
