@@ -24,11 +24,19 @@ namespace GarteTo.Examples.RSS
 			this.reportManager1.DataSources = new GarteTo.Reporting.Components.ObjectPointerCollection(new string[] {
 		"Customers",
 		"Employees",
+		"Categories",
+		"Suppliers",
 		"Products",
+		"Orders",
+		"OrderDetails",
 		"OrdersByEmployee"}, new object[] {
 		this.nWindDataSet1.Customers,
 		this.nWindDataSet1.Employees,
+		this.nWindDataSet1.Categories,
+		this.nWindDataSet1.Suppliers,
 		this.nWindDataSet1.Products,
+		this.nWindDataSet1.Orders,
+		this.nWindDataSet1.OrderDetails,
 		this.nWindDataSet1.OrdersByEmployee});
 			this.reportManager1.Reports.AddRange(new GarteTo.Reporting.Components.ReportSlot[] {
 		this.inlineReportSlot1});

@@ -14,6 +14,9 @@ namespace GarteTo.Examples.RSS
 		public SampleReportControl()
 		{
 			InitializeComponent();
+			// A sample with a template of its own keeps it in its .resx, under the same key.
+			if (GetType().Assembly.GetManifestResourceInfo(GetType().FullName + ".resources") != null && GetType() != typeof(SampleReportControl))
+				inlineReportSlot1.DocumentStream = new System.ComponentModel.ComponentResourceManager(GetType()).GetString("inlineReportSlot1.DocumentStream");
 		}
 
 		#region IReportControl Members
