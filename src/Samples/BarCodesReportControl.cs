@@ -1,9 +1,15 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
-	/// Codes of several standards with their values.
+	/// Bar codes of several standards for each product, shown by the values they encode.
 	/// </summary>
 	public class BarCodesReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.ProductsTableAdapter().Fill(nWindDataSet1.Products);
+		}
 	}
 }

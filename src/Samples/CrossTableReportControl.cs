@@ -1,3 +1,5 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
@@ -5,5 +7,10 @@ namespace GarteTo.Examples.RSS
 	/// </summary>
 	public class CrossTableReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.ProductsTableAdapter().Fill(nWindDataSet1.Products);
+			new NWindDataSetTableAdapters.OrdersByEmployeeTableAdapter().Fill(nWindDataSet1.OrdersByEmployee);
+		}
 	}
 }

@@ -1,3 +1,5 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
@@ -5,5 +7,11 @@ namespace GarteTo.Examples.RSS
 	/// </summary>
 	public class InvoiceSampleReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.OrdersTableAdapter().Fill(nWindDataSet1.Orders);
+			new NWindDataSetTableAdapters.OrderDetailsTableAdapter().Fill(nWindDataSet1.OrderDetails);
+			new NWindDataSetTableAdapters.ProductsTableAdapter().Fill(nWindDataSet1.Products);
+		}
 	}
 }

@@ -1,3 +1,5 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
@@ -5,5 +7,10 @@ namespace GarteTo.Examples.RSS
 	/// </summary>
 	public class MasterDetailGroupsReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			base.PrepareData();
+			new NWindDataSetTableAdapters.OrdersTableAdapter().Fill(nWindDataSet1.Orders);
+		}
 	}
 }

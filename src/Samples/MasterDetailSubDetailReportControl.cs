@@ -1,3 +1,5 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
@@ -5,5 +7,12 @@ namespace GarteTo.Examples.RSS
 	/// </summary>
 	public class MasterDetailSubDetailReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			base.PrepareData();
+			new NWindDataSetTableAdapters.OrdersTableAdapter().Fill(nWindDataSet1.Orders);
+			new NWindDataSetTableAdapters.OrderDetailsTableAdapter().Fill(nWindDataSet1.OrderDetails);
+			new NWindDataSetTableAdapters.ProductsTableAdapter().Fill(nWindDataSet1.Products);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using GarteTo.Examples.RSS.Core;
+using ReportSharpShooterSamplesCenter;
 
 namespace GarteTo.Examples.RSS
 {
@@ -8,5 +9,10 @@ namespace GarteTo.Examples.RSS
 	[UseTreeImage(TreeImage.Olap)]
 	public class SalesByCountryReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.OrdersTableAdapter().Fill(nWindDataSet1.Orders);
+			new NWindDataSetTableAdapters.OrderDetailsTableAdapter().Fill(nWindDataSet1.OrderDetails);
+		}
 	}
 }

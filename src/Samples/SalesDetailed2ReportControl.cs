@@ -1,4 +1,5 @@
 using GarteTo.Examples.RSS.Core;
+using ReportSharpShooterSamplesCenter;
 
 namespace GarteTo.Examples.RSS
 {
@@ -8,5 +9,9 @@ namespace GarteTo.Examples.RSS
 	[UseTreeImage(TreeImage.Olap)]
 	public class SalesDetailed2ReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.OrdersByEmployeeTableAdapter().Fill(nWindDataSet1.OrdersByEmployee);
+		}
 	}
 }

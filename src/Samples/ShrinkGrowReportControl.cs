@@ -1,3 +1,5 @@
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
@@ -5,5 +7,9 @@ namespace GarteTo.Examples.RSS
 	/// </summary>
 	public class ShrinkGrowReportControl : SampleReportControl
 	{
+		protected override void PrepareData()
+		{
+			new NWindDataSetTableAdapters.EmployeesTableAdapter().Fill(nWindDataSet1.Employees);
+		}
 	}
 }

@@ -1,9 +1,27 @@
+using System.ComponentModel;
+using GarteTo.Reporting.Components;
+using ReportSharpShooterSamplesCenter;
+
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
-	/// A report made of several templates rendered together.
+	/// A report made of several templates rendered together: its two sub-reports print the
+	/// templates "Customers" and "Employees", kept in this control's .resx, which the report
+	/// manager finds by the ReportName of their slots.
 	/// </summary>
 	public class TwoSubReportsReportControl : SampleReportControl
 	{
+		public TwoSubReportsReportControl()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(TwoSubReportsReportControl));
+			foreach (string name in new[] { "Customers", "Employees" })
+				reportManager1.Reports.Add(new InlineReportSlot { ReportName = name, DocumentStream = resources.GetString(name + ".DocumentStream") });
+		}
+
+		protected override void PrepareData()
+		{
+			base.PrepareData();
+			new NWindDataSetTableAdapters.EmployeesTableAdapter().Fill(nWindDataSet1.Employees);
+		}
 	}
 }

@@ -1,9 +1,16 @@
 namespace GarteTo.Examples.RSS
 {
 	/// <summary>
-	/// A report with no data source.
+	/// A report without data sources: a multiplication table, its rows and cells printed by two
+	/// data bands repeated by their InstanceCount.
 	/// </summary>
 	public class UnBoundReportControl : SampleReportControl
 	{
+		/// <summary>
+		/// The report reads no data.
+		/// </summary>
+		protected override void PrepareData()
+		{
+		}
 	}
 }

@@ -356,10 +356,26 @@ namespace GarteTo.Reporting.Components
 			return new Rendering.Renderer(this, template).Render();
 		}
 
-		/// <summary>Opens the template in the designer.</summary>
+		/// <summary>Opens the template in a maximized designer with the manager's data sources, the manager finding
+		/// data sources and sub-reports; modal waits until the designer is closed. Saving there stores the template here.</summary>
 		public virtual void DesignTemplate(bool modal)
 		{
-			throw new NotSupportedException("The report designer is not available yet.");
+			global::GarteTo.Reporting.Designer.RibbonUI.RibbonDesignerForm form = new global::GarteTo.Reporting.Designer.RibbonUI.RibbonDesignerForm { WindowState = FormWindowState.Maximized };
+			if (Manager != null)
+			{
+				form.Designer.DataSourceManager = Manager.DataSources;
+				form.Designer.SubReportsResolver = Manager;
+				form.Designer.DataSourceResolver = Manager;
+			}
+			Document template = LoadReport();
+			if (template != null)
+				form.Designer.AttachDocument(this, template);
+			Form owner = Manager == null ? null : Manager.OwnerForm;
+			if (!modal)
+				form.Show(owner);
+			else
+				using (form)
+					form.ShowDialog(owner);
 		}
 
 		/// <summary>Raises <see cref="HyperlinkClick"/>.</summary>
@@ -403,11 +419,64 @@ namespace GarteTo.Reporting.Components
 
 	#region ReportPrintDocument
 
-	/// <summary>Prints the rendered report of its source.</summary>
+	/// <summary>Prints a rendered report with the printer settings it is given: one sheet a report page, each sheet the
+	/// size of its page.</summary>
 	public class ReportPrintDocument : PrintDocument
 	{
-		/// <summary>The slot whose report is printed.</summary>
+		private Document printed;
+		private int next;
+
+		/// <summary>The slot whose report is printed; it is rendered first when it has no document.</summary>
 		public IReportSource Source { get; set; }
+
+		/// <summary>A rendered report to print instead of the source's (a viewer prints the one it shows).</summary>
+		public Document Document { get; set; }
+
+		/// <summary>Takes the report, rendering the source when it has none; a report without pages is an error.</summary>
+		protected override void OnBeginPrint(PrintEventArgs e)
+		{
+			printed = Document;
+			if (printed == null && Source != null)
+			{
+				if (Source.Document == null)
+					Source.RenderDocument();
+				printed = Source.Document;
+			}
+			if (printed == null || printed.Pages.Count == 0)
+				throw new InvalidOperationException("The report has no pages to print.");
+			next = 0;
+			// Mono's printer takes the sheet size of the whole job from here.
+			SizeSheet(DefaultPageSettings);
+			base.OnBeginPrint(e);
+		}
+
+		/// <summary>Sizes the next sheet as its page.</summary>
+		protected override void OnQueryPageSettings(QueryPageSettingsEventArgs e)
+		{
+			SizeSheet(e.PageSettings);
+			base.OnQueryPageSettings(e);
+		}
+
+		/// <summary>Draws the next page in 1/100 inch, as it is laid out. A preview sheet is drawn in its own unit (1/100
+		/// inch); a printer's in points scaled by 0.72, as libgdiplus draws texts there in points whatever the page unit.</summary>
+		protected override void OnPrintPage(PrintPageEventArgs e)
+		{
+			if (!PrintController.IsPreview)
+			{
+				e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			}
+			Rendering.PagePainter.Draw(e.Graphics, printed.Pages[next++]);
+			e.HasMorePages = next < printed.Pages.Count;
+			base.OnPrintPage(e);
+		}
+
+		private void SizeSheet(PageSettings settings)
+		{
+			Page page = printed.Pages[next];
+			settings.PaperSize = new PaperSize("Report page", (int)page.Size.X, (int)page.Size.Y);
+			settings.Landscape = false;
+		}
 	}
 
 	#endregion

@@ -38,14 +38,27 @@ namespace GarteTo.Reporting.DOM
 		/// <summary>C# code run before rendering.</summary>
 		public string Script { get; set; }
 
+		/// <summary>C# class members (fields, methods) added to the compiled script class, for the script, the
+		/// bindings and the pages' ManualBuildScript.</summary>
+		public string CommonScript { get; set; }
+
+		/// <summary>The styles that controls name by <see cref="ReportControl.StyleName"/>.</summary>
+		public Collection<Style> Styles { get; } = new Collection<Style>();
+
 		/// <summary>Name of the master template this one is placed in.</summary>
 		public string MasterReport { get; set; }
+
+		/// <summary>Step of the designer's grid, 1/100 inch.</summary>
+		public double GridStep { get; set; }
 
 		/// <summary>The pages.</summary>
 		public Collection<Page> Pages { get; private set; }
 
 		/// <summary>The report parameters.</summary>
 		public ParameterCollection Parameters { get; private set; }
+
+		/// <summary>Data sources kept in the template, which data bands name by their Name.</summary>
+		public Collection<Data.DataSource> DataSources { get; } = new Collection<Data.DataSource>();
 	}
 
 	/// <summary>A named report parameter.</summary>
@@ -83,6 +96,22 @@ namespace GarteTo.Reporting.DOM
 		}
 	}
 
+	/// <summary>A named look: the font and fills that are set replace those of the text boxes it applies to.</summary>
+	public class Style
+	{
+		/// <summary>Name.</summary>
+		public string Name { get; set; }
+
+		/// <summary>Font; null keeps the text box's.</summary>
+		public FontDescriptor Font { get; set; }
+
+		/// <summary>Background; null keeps the text box's.</summary>
+		public Fill Fill { get; set; }
+
+		/// <summary>Text colour; null keeps the text box's.</summary>
+		public Fill TextFill { get; set; }
+	}
+
 	#endregion
 
 	#region ReportControl
@@ -110,6 +139,10 @@ namespace GarteTo.Reporting.DOM
 		/// <summary>Whether the control is printed.</summary>
 		public bool Visible { get; set; }
 
+		/// <summary>Name of the document's style for this text box, or for the text boxes in this band that name
+		/// none; "" for none.</summary>
+		public string StyleName { get; set; }
+
 		/// <summary>The control that holds this one.</summary>
 		public ReportControl Parent { get; internal set; }
 
@@ -122,6 +155,13 @@ namespace GarteTo.Reporting.DOM
 		/// <summary>In a rendered report, the template control this one was made from. Not saved.</summary>
 		[System.ComponentModel.Browsable(false)]
 		public ReportControl Template { get; set; }
+
+		/// <summary>For a control of the host's own kind (a class outside this namespace): the text box or picture it
+		/// prints, made from its properties once its bindings are set, in its place; null prints nothing.</summary>
+		public virtual ReportControl Render()
+		{
+			return null;
+		}
 	}
 
 	/// <summary>Child controls; adding one sets its parent.</summary>
@@ -194,6 +234,10 @@ namespace GarteTo.Reporting.DOM
 		{
 			Size = new Vector(827, 1169);
 		}
+
+		/// <summary>C# code that prints the page itself, calling <see cref="Rendering.ReportScriptBase.Build"/> for
+		/// its data bands, instead of printing them in order.</summary>
+		public string ManualBuildScript { get; set; }
 	}
 
 	/// <summary>Printed at the top of every page.</summary>
@@ -213,7 +257,11 @@ namespace GarteTo.Reporting.DOM
 		public DataBand()
 		{
 			ColumnsCount = 1;
+			InstanceCount = 1;
 		}
+
+		/// <summary>Number of rows printed when there is no data source.</summary>
+		public int InstanceCount { get; set; }
 
 		/// <summary>Name of the data source.</summary>
 		public string DataSource { get; set; }
@@ -223,6 +271,12 @@ namespace GarteTo.Reporting.DOM
 
 		/// <summary>Gap between columns.</summary>
 		public double ColumnsGap { get; set; }
+
+		/// <summary>Order of the rows of a data table, as DataView.Sort: "Column [DESC], ...".</summary>
+		public string Sort { get; set; }
+
+		/// <summary>The rows of a data table that are printed, as DataView.RowFilter: "UnitPrice &gt; 20".</summary>
+		public string Filter { get; set; }
 	}
 
 	/// <summary>Printed before the rows of a data band.</summary>

@@ -17,7 +17,9 @@ namespace GarteTo.Reporting.DOM
 	/// Saves and loads documents as XML.
 	/// <para>The root is <c>&lt;Document&gt;</c>; its children are <c>&lt;Script&gt;</c> (the script as text),
 	/// <c>&lt;Parameter Name="" Value="" Type=""/&gt;</c> (Type is a <see cref="TypeCode"/> name such as Boolean
-	/// or Int32, left out for strings) and the pages.</para>
+	/// or Int32, left out for strings), the styles (<c>&lt;Style Name="" Font="" Fill="" TextFill=""/&gt;</c>), the data sources
+	/// (<c>&lt;SqlDataSource .../&gt;</c>, <c>&lt;XmlDataSource .../&gt;</c>, their properties as attributes) and the
+	/// pages. A style sheet file is such XML whose root holds only styles.</para>
 	/// <para>A control is an element named by its class in this namespace (<c>&lt;Page&gt;</c>, <c>&lt;DataBand&gt;</c>,
 	/// <c>&lt;TextBox&gt;</c>...); a class from elsewhere is <c>&lt;Control Type="Full.Name, Assembly"&gt;</c>. Its
 	/// child elements are its controls and its bindings, <c>&lt;Binding Property="Value" Expression="..."/&gt;</c>.</para>
@@ -52,6 +54,18 @@ namespace GarteTo.Reporting.DOM
 					if (!(value is string))
 						element.SetAttributeValue("Type", Type.GetTypeCode(value.GetType()));
 				}
+				root.Add(element);
+			}
+			foreach (Style style in document.Styles)
+			{
+				XElement element = new XElement("Style");
+				WriteProperties(element, style);
+				root.Add(element);
+			}
+			foreach (Data.DataSource source in document.DataSources)
+			{
+				XElement element = new XElement(source.GetType().Name);
+				WriteProperties(element, source);
 				root.Add(element);
 			}
 			foreach (Page page in document.Pages)
@@ -154,6 +168,17 @@ namespace GarteTo.Reporting.DOM
 						if (value != null && type != null)
 							value = Convert.ChangeType(value, (TypeCode)Enum.Parse(typeof(TypeCode), type), inv);
 						document.Parameters.Add(new Parameter((string)element.Attribute("Name"), value));
+						break;
+					case "Style":
+						Style style = new Style();
+						ReadProperties(element, style);
+						document.Styles.Add(style);
+						break;
+					case "SqlDataSource":
+					case "XmlDataSource":
+						Data.DataSource source = element.Name.LocalName == "SqlDataSource" ? new Data.SqlDataSource() : (Data.DataSource)new Data.XmlDataSource();
+						ReadProperties(element, source);
+						document.DataSources.Add(source);
 						break;
 					default:
 						document.Pages.Add((Page)LoadControl(element));

@@ -22,7 +22,7 @@ namespace GarteTo.Reporting.Rendering
 	#region Script base and band rows
 
 	/// <summary>Base class of the code compiled from a report's script and binding expressions.</summary>
-	public class ReportScriptBase
+	public partial class ReportScriptBase
 	{
 		internal Renderer Renderer;
 
@@ -73,10 +73,15 @@ namespace GarteTo.Reporting.Rendering
 					return ((DataRow)row)[column];
 				if (row is IDictionary)
 					return ((IDictionary)row)[column];
-				PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row)[column];
-				if (property == null)
-					throw new ArgumentException("The row of " + Band.Name + " has no column " + column + ".");
-				return property.GetValue(row);
+				// An object's property (read through its type descriptor), or "Customer.City", a property of one.
+				foreach (string name in column.Split('.'))
+				{
+					PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row)[name];
+					if (property == null)
+						throw new ArgumentException("The row of " + Band.Name + " has no column " + column + ".");
+					row = property.GetValue(row);
+				}
+				return row;
 			}
 		}
 	}
@@ -90,7 +95,7 @@ namespace GarteTo.Reporting.Rendering
 	/// first output page. Data bands flow downward from their location: header (again at the top of each new
 	/// page), detail once per row, data bands nested in the detail or the band once per row below it, footer.</para>
 	/// </summary>
-	internal class Renderer
+	internal partial class Renderer
 	{
 		private static readonly Dictionary<string, CompilerResults> compiled = new Dictionary<string, CompilerResults>();
 		private static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
@@ -133,8 +138,8 @@ namespace GarteTo.Reporting.Rendering
 		internal object Resolve(string name)
 		{
 			ReportManager manager = slot.Manager;
-			if (manager == null)
-				return null;
+			if (Own(name) != null || manager == null)
+				return Own(name);
 			object source = manager.ResolveDataSource(name);
 			int dot = name.IndexOf('.');
 			DataSet set = source == null && dot > 0 ? manager.ResolveDataSource(name.Substring(0, dot)) as DataSet : null;
@@ -148,7 +153,7 @@ namespace GarteTo.Reporting.Rendering
 				: ((ISubReportsResolver)slot.Manager).ResolveSubReport(template.MasterReport);
 			if (master != null && master.Pages.Count == 0)
 				master = null;
-			Action script = Compile(master == null ? new[] { template } : new[] { template, master });
+			Action script = Compile(WithSubReports(master == null ? new[] { template } : new[] { template, master }));
 			output = new Document { Name = template.Name, IsTemplate = false, ScriptLanguage = template.ScriptLanguage };
 			if (script != null)
 				Try(script, "The script");
@@ -160,6 +165,8 @@ namespace GarteTo.Reporting.Rendering
 				masterPage = master == null ? null : master.Pages[0];
 				NewPage(true);
 				Page first = page;
+				if (ManualBuild(pageTemplate))
+					continue;
 				foreach (DataBand band in templatePage.Controls.OfType<DataBand>())
 				{
 					if (page == first)
@@ -215,11 +222,17 @@ namespace GarteTo.Reporting.Rendering
 			DataBand band = (DataBand)Instance(template);
 			if (band == null)
 				return;
+			if (band is SubReport)
+			{
+				FlowSubReport((SubReport)band, x);
+				return;
+			}
 			DataBandRow row;
 			if (template.Name == null || !rows.TryGetValue(template.Name, out row))
 				row = new DataBandRow();
 			row.Band = template;
 			IList data = Rows(template);
+			Grouping grouping = Group(template, row, ref data, x);
 			Detail detail = template.Controls.OfType<Detail>().FirstOrDefault();
 			Header header = template.Controls.OfType<Header>().FirstOrDefault();
 			List<DataBand> nested = (detail == null ? template.Controls : detail.Controls.Concat(template.Controls)).OfType<DataBand>().ToList();
@@ -250,6 +263,8 @@ namespace GarteTo.Reporting.Rendering
 			{
 				row.Current = data[i];
 				row.LineNumber = i + 1;
+				if (Break(grouping, i, ref line))
+					shown = 0;
 				Piece piece = detail == null ? new Piece() : Prepare(detail);
 				if (piece == null)
 					continue;
@@ -270,6 +285,7 @@ namespace GarteTo.Reporting.Rendering
 						Flow(inner, x + inner.Location.X);
 				}
 			}
+			Break(grouping, data.Count, ref line);
 			y += line;
 			open.Remove(row);
 			runningHeaders.Remove(printHeader);
@@ -284,12 +300,12 @@ namespace GarteTo.Reporting.Rendering
 		}
 
 		/// <summary>The rows of a band: a data source of the manager, or "Master.Relation", the child rows of the
-		/// current row of the open band whose data source is Master; one empty row without a data source.</summary>
+		/// current row of the open band whose data source is Master; InstanceCount empty rows without a data source.</summary>
 		private IList Rows(DataBand band)
 		{
 			string name = band.DataSource;
 			if (string.IsNullOrEmpty(name))
-				return new object[1];
+				return new object[band.InstanceCount];
 			object source = Resolve(name);
 			int dot = name.LastIndexOf('.');
 			if (source == null && dot > 0)
@@ -299,6 +315,7 @@ namespace GarteTo.Reporting.Rendering
 				if (current is DataRow)
 					return ((DataRow)current).GetChildRows(name.Substring(dot + 1));
 			}
+			source = Arrange(band, source);
 			if (source is IListSource)
 				source = ((IListSource)source).GetList();
 			if (source is IEnumerable && !(source is string))
@@ -317,7 +334,7 @@ namespace GarteTo.Reporting.Rendering
 				return null;
 			Piece piece = new Piece { Height = template.Size.Y };
 			double contents = 0;
-			foreach (ReportControl control in template.Controls.Where(c => c is TextBox || c is Picture))
+			foreach (ReportControl control in template.Controls.Where(c => c is TextBox || c is Picture || Custom(c)))
 			{
 				Piece single = Single(control);
 				if (single != null)
@@ -338,6 +355,8 @@ namespace GarteTo.Reporting.Rendering
 		private Piece Single(ReportControl template)
 		{
 			ReportControl control = Instance(template);
+			if (control != null && Custom(control))
+				control = Print(control);
 			if (control == null)
 				return null;
 			TextBox box = control as TextBox;
@@ -390,6 +409,7 @@ namespace GarteTo.Reporting.Rendering
 				if (bindings.TryGetValue(binding, out expression))
 					Try(() => Set(control, binding.PropertyName, expression()), template.Name + "." + binding.PropertyName);
 			}
+			ApplyStyle(control);
 			return control.Visible ? control : null;
 		}
 
@@ -442,8 +462,8 @@ namespace GarteTo.Reporting.Rendering
 		private Action Compile(Document[] documents)
 		{
 			List<ReportControl> controls = documents.SelectMany(d => d.Pages).SelectMany(All).ToList();
-			List<ReportDataBinding> items = controls.SelectMany(c => c.DataBindings).ToList();
-			string script = string.IsNullOrWhiteSpace(template.Script) ? null : template.Script;
+			List<ReportDataBinding> items = controls.SelectMany(Bindings).ToList();
+			string script = Members(template);
 			Type baseType = slot.ReportScriptType ?? typeof(ReportScriptBase);
 			CodeDomProvider provider = new Microsoft.CSharp.CSharpCodeProvider();
 			List<string> names = controls.OfType<DataBand>().Select(b => b.Name)
@@ -470,7 +490,7 @@ namespace GarteTo.Reporting.Rendering
 					add("public object B" + i + "() { return (\n" + items[i].Expression + "\n); }");
 				}
 				starts.Add(line);
-				add("public void RunScript() {\n" + script + "\n}");
+				add(script ?? "");
 				add("}");
 				CompilerResults results;
 				lock (compiled)
@@ -482,6 +502,7 @@ namespace GarteTo.Reporting.Rendering
 					Type type = results.CompiledAssembly.GetType("RenderScript");
 					ReportScriptBase instance = (ReportScriptBase)Activator.CreateInstance(type);
 					instance.Renderer = this;
+					scriptObject = instance;
 					foreach (string name in names)
 						type.GetField(name).SetValue(instance, rows[name] = new DataBandRow());
 					for (int i = 0; i < items.Count; i++)
@@ -489,7 +510,7 @@ namespace GarteTo.Reporting.Rendering
 					return script == null ? null : (Action)Delegate.CreateDelegate(typeof(Action), instance, "RunScript");
 				}
 				int index = starts.FindLastIndex(s => s <= error.Line);
-				ReportControl owner = index < 0 || index == items.Count ? null : controls.First(c => c.DataBindings.Contains(items[index]));
+				ReportControl owner = index < 0 || index == items.Count ? null : controls.First(c => Bindings(c).Contains(items[index]));
 				string what = owner == null ? index < 0 ? "The report code" : "The script" : owner.Name + "." + items[index].PropertyName;
 				Fail(new InvalidOperationException(what + ": " + error.ErrorText));
 				if (index < 0 || owner == null && script == null)
@@ -506,7 +527,7 @@ namespace GarteTo.Reporting.Rendering
 			CompilerParameters parameters = new CompilerParameters { GenerateInMemory = true };
 			parameters.ReferencedAssemblies.AddRange(new[] { "System.dll", "System.Core.dll", "System.Data.dll", "System.Drawing.dll", "System.Windows.Forms.dll", "System.Xml.dll" });
 			Assembly entry = Assembly.GetEntryAssembly();
-			foreach (Assembly assembly in new[] { typeof(Renderer).Assembly, baseType.Assembly, entry })
+			foreach (Assembly assembly in new[] { typeof(Renderer).Assembly, baseType.Assembly, entry }.Concat(Loaded()))
 				if (assembly != null && !parameters.ReferencedAssemblies.Contains(assembly.Location))
 					parameters.ReferencedAssemblies.Add(assembly.Location);
 			return parameters;

@@ -407,7 +407,7 @@ namespace GarteTo.Reporting.View
 
 		private void Print()
 		{
-			using (ReportPrintDocument print = new ReportPrintDocument { Source = source })
+			using (ReportPrintDocument print = new ReportPrintDocument { Document = document })
 			using (PrintDialog dialog = new PrintDialog { Document = print, UseEXDialog = true })
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 					print.Print();
