@@ -28,6 +28,8 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 		public SamplesCenterReportViewer()
 		{
 			InitializeComponent();
+			// The design button of this viewer designs through the hosting form instead.
+			ShowDesigner = false;
 		}
 
 		#endregion
