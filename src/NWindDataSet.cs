@@ -183,18 +183,14 @@ namespace ReportSharpShooterSamplesCenter
 		}
 
 		/// <summary>
-		/// Adds to <paramref name="table"/> the rows of the query <paramref name="select"/>, whose
-		/// parameters @p0, @p1, ... take <paramref name="values"/>, and returns the number of rows added.
+		/// Adds to <paramref name="table"/> the rows of the query <paramref name="select"/> and
+		/// returns the number of rows added.
 		/// </summary>
-		public static int Fill(DataTable table, string select, params object[] values)
+		public static int Fill(DataTable table, string select)
 		{
 			using (SqliteConnection connection = OpenConnection())
 			using (SqliteDataAdapter adapter = new SqliteDataAdapter(select, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
 				return adapter.Fill(table);
-			}
 		}
 
 		#endregion Database

@@ -34,6 +34,17 @@ namespace GarteTo.Examples.RSS
 		#endregion
 
 		/// <summary>
+		/// Adds to the report manager a slot for each named template of the sample's .resx (key
+		/// "<name>.DocumentStream"), which sub-reports find by that ReportName.
+		/// </summary>
+		protected void AddReports(params string[] names)
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(GetType());
+			foreach (string name in names)
+				reportManager1.Reports.Add(new InlineReportSlot { ReportName = name, DocumentStream = resources.GetString(name + ".DocumentStream") });
+		}
+
+		/// <summary>
 		/// Fills the tables the sample's report reads; by default the customers.
 		/// </summary>
 		protected virtual void PrepareData()

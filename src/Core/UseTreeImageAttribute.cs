@@ -10,8 +10,7 @@ namespace GarteTo.Examples.RSS.Core
 		Report = 0,
 		Chart = 3,
 		Olap = 4,
-		Gauges = 5,
-		MSChart = 6
+		Gauges = 5
 	}
 
 	/// <summary>

@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using GarteTo.Reporting.Components;
 using ReportSharpShooterSamplesCenter;
 
 namespace GarteTo.Examples.RSS
@@ -13,9 +11,7 @@ namespace GarteTo.Examples.RSS
 	{
 		public MasterDetailsWithSubreportsControl()
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(MasterDetailsWithSubreportsControl));
-			foreach (string name in new[] { "Customers", "Orders" })
-				reportManager1.Reports.Add(new InlineReportSlot { ReportName = name, DocumentStream = resources.GetString(name + ".DocumentStream") });
+			AddReports("Customers", "Orders");
 		}
 
 		protected override void PrepareData()

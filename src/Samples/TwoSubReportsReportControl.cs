@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using GarteTo.Reporting.Components;
 using ReportSharpShooterSamplesCenter;
 
 namespace GarteTo.Examples.RSS
@@ -13,9 +11,7 @@ namespace GarteTo.Examples.RSS
 	{
 		public TwoSubReportsReportControl()
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(TwoSubReportsReportControl));
-			foreach (string name in new[] { "Customers", "Employees" })
-				reportManager1.Reports.Add(new InlineReportSlot { ReportName = name, DocumentStream = resources.GetString(name + ".DocumentStream") });
+			AddReports("Customers", "Employees");
 		}
 
 		protected override void PrepareData()

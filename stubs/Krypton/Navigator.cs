@@ -76,15 +76,7 @@ namespace ComponentFactory.Krypton.Navigator
 		readonly KryptonNavigator owner;
 		internal PageCollection(KryptonNavigator owner) { this.owner = owner; }
 		public void AddRange(KryptonPage[] pages) { foreach (KryptonPage page in pages) Add(page); }
-		protected override void InsertItem(int index, KryptonPage page) { base.InsertItem(index, page); owner.Attach(page, true); }
-		protected override void SetItem(int index, KryptonPage page) { RemoveAt(index); Insert(index, page); }
-		protected override void RemoveItem(int index)
-		{
-			KryptonPage page = this[index];
-			base.RemoveItem(index);
-			owner.Attach(page, false);
-		}
-		protected override void ClearItems() { while (Count > 0) RemoveAt(Count - 1); }
+		protected override void InsertItem(int index, KryptonPage page) { base.InsertItem(index, page); owner.Attach(page); }
 	}
 	#endregion
 
@@ -202,19 +194,11 @@ namespace ComponentFactory.Krypton.Navigator
 			button.Enabled = display != ButtonDisplay.ShowDisabled;
 		}
 
-		internal void Attach(KryptonPage page, bool add)
+		internal void Attach(KryptonPage page)
 		{
-			page.Owner = add ? this : null;
-			if (add)
-			{
-				page.Dock = DockStyle.Fill;
-				body.Controls.Add(page);
-			}
-			else
-			{
-				body.Controls.Remove(page);
-				page.Display(page.Visible);
-			}
+			page.Owner = this;
+			page.Dock = DockStyle.Fill;
+			body.Controls.Add(page);
 			PagesChanged();
 		}
 

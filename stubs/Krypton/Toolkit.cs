@@ -26,7 +26,6 @@ namespace ComponentFactory.Krypton.Toolkit
 	#region Palettes and style values (style only)
 	public class KryptonManager : Component
 	{
-		public KryptonManager() { }
 		public KryptonManager(IContainer container) { container?.Add(this); }
 		public KryptonPalette GlobalPalette { get; set; }
 		public PaletteModeManager GlobalPaletteMode { get; set; }
@@ -34,7 +33,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
 	public class KryptonPalette : Component
 	{
-		public KryptonPalette() { }
 		public KryptonPalette(IContainer container) { container?.Add(this); }
 		public PaletteMode BasePaletteMode { get; set; }
 		public ToolMenuValues ToolMenuStatus { get; } = new ToolMenuValues();

@@ -16,12 +16,6 @@ namespace GarteTo.Reporting.Export.OpenXML
 		private const string Relationships = "http://schemas.openxmlformats.org/package/2006/relationships";
 		private const string Types = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
 
-		/// <summary>"xlsx".</summary>
-		public override string FileExtension
-		{
-			get { return "xlsx"; }
-		}
-
 		/// <summary>Writes the package: content types, relationships, workbook and worksheet.</summary>
 		protected override void Write(Document document, Stream stream)
 		{

@@ -9,33 +9,21 @@ namespace GarteTo.Framework.Drawing
 	public sealed class Unit
 	{
 		private readonly double perInch;
-		private readonly string name;
 
-		private Unit(string name, double perInch)
+		private Unit(double perInch)
 		{
-			this.name = name;
 			this.perInch = perInch;
 		}
 
 		/// <summary>The template's own unit: 1/100 inch.</summary>
-		public static readonly Unit InternalUnit = new Unit("InternalUnit", 100);
-		/// <summary>Inch.</summary>
-		public static readonly Unit Inch = new Unit("Inch", 1);
+		public static readonly Unit InternalUnit = new Unit(100);
 		/// <summary>Centimeter.</summary>
-		public static readonly Unit Centimeter = new Unit("Centimeter", 2.54);
-		/// <summary>Millimeter.</summary>
-		public static readonly Unit Millimeter = new Unit("Millimeter", 25.4);
+		public static readonly Unit Centimeter = new Unit(2.54);
 
 		/// <summary>Converts a length from one unit to another.</summary>
 		public static double Convert(double value, Unit from, Unit to)
 		{
 			return value / from.perInch * to.perInch;
-		}
-
-		/// <summary>The unit's name.</summary>
-		public override string ToString()
-		{
-			return name;
 		}
 	}
 
@@ -140,8 +128,6 @@ namespace GarteTo.Framework.Text
 		Percent,
 		/// <summary>Short date.</summary>
 		Date,
-		/// <summary>Short time.</summary>
-		Time,
 		/// <summary>The format string in <see cref="TextFormat.FormatString"/>.</summary>
 		Custom
 	}
@@ -165,7 +151,6 @@ namespace GarteTo.Framework.Text
 				case TextFormatStyle.Currency: format = "C"; break;
 				case TextFormatStyle.Percent: format = "P"; break;
 				case TextFormatStyle.Date: format = "d"; break;
-				case TextFormatStyle.Time: format = "t"; break;
 				case TextFormatStyle.Custom: format = FormatString; break;
 				default: format = null; break;
 			}

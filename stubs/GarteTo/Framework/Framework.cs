@@ -72,7 +72,6 @@ namespace GarteTo.Framework.Utilities
 
 namespace GarteTo.Framework.Windows.Forms
 {
-	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
 	using GarteTo.Framework.Localization;

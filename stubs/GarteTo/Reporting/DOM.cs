@@ -181,14 +181,6 @@ namespace GarteTo.Reporting.DOM
 			item.Parent = owner;
 		}
 
-		/// <summary>Replaces a control and sets its parent.</summary>
-		protected override void SetItem(int index, ReportControl item)
-		{
-			this[index].Parent = null;
-			base.SetItem(index, item);
-			item.Parent = owner;
-		}
-
 		/// <summary>Removes a control and clears its parent.</summary>
 		protected override void RemoveItem(int index)
 		{

@@ -143,14 +143,14 @@ namespace GarteTo.Reporting.Designer
 		/// can take it (text boxes and pictures go into bands, data bands onto the page or into a detail, headers,
 		/// details and footers into a data band); a band goes below its siblings, a text box right of them (left
 		/// when there is no room). The new
-		/// control is selected. Returns it, or null when no control can take it.</summary>
-		public ReportControl AddControl(Type type)
+		/// control is selected; nothing is added when no control can take it.</summary>
+		public void AddControl(Type type)
 		{
 			ReportControl parent = selected;
 			while (parent != null && !Accepts(parent, type))
 				parent = parent.Parent;
 			if (parent == null)
-				return null;
+				return;
 			ReportControl control = (ReportControl)Activator.CreateInstance(type);
 			control.Name = NewName(type);
 			bool band = !(control is TextBox || control is Picture);
@@ -166,7 +166,6 @@ namespace GarteTo.Reporting.Designer
 			parent.Controls.Add(control);
 			NotifyChanged();
 			SelectedControl = control;
-			return control;
 		}
 
 		/// <summary>Removes the selected control (not a page) and selects the one that held it.</summary>

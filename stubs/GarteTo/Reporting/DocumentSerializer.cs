@@ -24,7 +24,7 @@ namespace GarteTo.Reporting.DOM
 	/// <c>&lt;TextBox&gt;</c>...); a class from elsewhere is <c>&lt;Control Type="Full.Name, Assembly"&gt;</c>. Its
 	/// child elements are its controls and its bindings, <c>&lt;Binding Property="Value" Expression="..."/&gt;</c>.</para>
 	/// <para>Writable properties are attributes, written only when they differ from a new instance's value, in the
-	/// invariant culture: Vector "x,y"; FontDescriptor "Name,Size[,Style]"; Fill and Color a colour name or
+	/// invariant culture: Vector "x,y"; FontDescriptor "Name,Size[,Style]"; Fill a colour name or
 	/// "#AARRGGBB"; Image base64 PNG; TextFormat "Style[;format string]"; enums by name. Object-typed properties
 	/// (TextBox.Value) are not saved.</para>
 	/// </summary>
@@ -122,10 +122,8 @@ namespace GarteTo.Reporting.DOM
 			if (font != null)
 				return font.Name + "," + font.Size.ToString(inv) + (font.Style != FontStyle.Regular ? "," + font.Style : "");
 			if (value is SolidFill)
-				value = ((SolidFill)value).Color;
-			if (value is Color)
 			{
-				Color color = (Color)value;
+				Color color = ((SolidFill)value).Color;
 				return color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8");
 			}
 			Image image = value as Image;
@@ -255,13 +253,10 @@ namespace GarteTo.Reporting.DOM
 					font.Style = (FontStyle)Enum.Parse(typeof(FontStyle), parts[2]);
 				return font;
 			}
-			if (type == typeof(Color) || type.IsAssignableFrom(typeof(SolidFill)))
-			{
-				Color color = text.StartsWith("#") && text.Length == 9
+			if (type.IsAssignableFrom(typeof(SolidFill)))
+				return new SolidFill(text.StartsWith("#") && text.Length == 9
 					? Color.FromArgb(int.Parse(text.Substring(1), NumberStyles.HexNumber))
-					: ColorTranslator.FromHtml(text);
-				return type == typeof(Color) ? (object)color : new SolidFill(color);
-			}
+					: ColorTranslator.FromHtml(text));
 			if (typeof(Image).IsAssignableFrom(type))
 				return Image.FromStream(new MemoryStream(Convert.FromBase64String(text)));
 			if (type == typeof(TextFormat))

@@ -47,9 +47,6 @@ namespace GarteTo.Reporting.Export
 		/// <summary>Opens the file with its application after writing it.</summary>
 		public bool OpenAfter { get; set; }
 
-		/// <summary>Extension of the files written, without the dot, for file dialogs.</summary>
-		public abstract string FileExtension { get; }
-
 		/// <summary>Writes the rendered report to the file, then opens it when <see cref="OpenAfter"/> is set.</summary>
 		public void Export(Document document, string fileName)
 		{
@@ -174,9 +171,6 @@ namespace GarteTo.Reporting.Export.Csv
 		/// <summary>Text between values.</summary>
 		public string Separator { get; set; } = ",";
 
-		/// <summary>"txt" for a tab separator, else "csv".</summary>
-		public override string FileExtension => Separator == "\t" ? "txt" : "csv";
-
 		/// <summary>Writes one line a row; a value holding the separator, a quote or a line break is quoted.</summary>
 		protected override void Write(Document document, Stream stream)
 		{
@@ -216,9 +210,6 @@ namespace GarteTo.Reporting.Export.ExcelXml
 
 		/// <summary>Creates a filter in the container.</summary>
 		public ExcelXmlExportFilter(IContainer container) : base(container) { }
-
-		/// <summary>"xls".</summary>
-		public override string FileExtension => "xls";
 
 		/// <summary>Writes the workbook.</summary>
 		protected override void Write(Document document, Stream stream)
@@ -285,9 +276,6 @@ namespace GarteTo.Reporting.Export.Html
 
 		/// <summary>Creates a filter in the container.</summary>
 		public HtmlExportFilter(IContainer container) : base(container) { }
-
-		/// <summary>"html".</summary>
-		public override string FileExtension => "html";
 
 		/// <summary>Writes the page.</summary>
 		protected override void Write(Document document, Stream stream)
@@ -371,9 +359,6 @@ namespace GarteTo.Reporting.Export.Pdf
 
 		/// <summary>JPEG quality of pictures, 0 to 100.</summary>
 		public int ImageQuality { get; set; } = 75;
-
-		/// <summary>"pdf".</summary>
-		public override string FileExtension => "pdf";
 
 		/// <summary>Writes the objects, then the cross-reference table giving each one's byte offset.</summary>
 		protected override void Write(Document document, Stream stream)
@@ -535,9 +520,6 @@ namespace GarteTo.Reporting.Export.Rtf
 		/// <summary>Creates a filter in the container.</summary>
 		public RtfExportFilter(IContainer container) : base(container) { }
 
-		/// <summary>"rtf".</summary>
-		public override string FileExtension => "rtf";
-
 		/// <summary>Writes the document; the page's margins are the space left of and above the leftmost and topmost text.</summary>
 		protected override void Write(Document document, Stream stream)
 		{
@@ -592,21 +574,15 @@ namespace GarteTo.Reporting.Export.Graph
 	/// <summary>Writes the report's pages as one image at 96 dpi, the pages one under another.</summary>
 	public abstract class ImageExportFilter : ExportFilter
 	{
-		private readonly string extension;
-
-		/// <summary>Creates a filter for the image format and file extension.</summary>
-		protected ImageExportFilter(ImageFormat format, string extension, IContainer container)
+		/// <summary>Creates a filter for the image format.</summary>
+		protected ImageExportFilter(ImageFormat format, IContainer container)
 		{
 			Format = format;
-			this.extension = extension;
 			container?.Add(this);
 		}
 
 		/// <summary>The image format.</summary>
 		public ImageFormat Format { get; private set; }
-
-		/// <summary>The extension given by the concrete filter.</summary>
-		public override string FileExtension => extension;
 
 		/// <summary>Draws the pages on a white bitmap and saves it in <see cref="Format"/>.</summary>
 		protected override void Write(Document document, Stream stream)
@@ -639,59 +615,59 @@ namespace GarteTo.Reporting.Export.Graph
 	public class BitmapExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public BitmapExportFilter() : base(ImageFormat.Bmp, "bmp", null) { }
+		public BitmapExportFilter() : base(ImageFormat.Bmp, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public BitmapExportFilter(IContainer container) : base(ImageFormat.Bmp, "bmp", container) { }
+		public BitmapExportFilter(IContainer container) : base(ImageFormat.Bmp, container) { }
 	}
 
 	/// <summary>Writes EMF. GDI+ has no EMF encoder, so the image is saved as PNG data (see README).</summary>
 	public class EmfExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public EmfExportFilter() : base(ImageFormat.Png, "emf", null) { }
+		public EmfExportFilter() : base(ImageFormat.Png, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public EmfExportFilter(IContainer container) : base(ImageFormat.Png, "emf", container) { }
+		public EmfExportFilter(IContainer container) : base(ImageFormat.Png, container) { }
 	}
 
 	/// <summary>Writes GIF.</summary>
 	public class GifExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public GifExportFilter() : base(ImageFormat.Gif, "gif", null) { }
+		public GifExportFilter() : base(ImageFormat.Gif, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public GifExportFilter(IContainer container) : base(ImageFormat.Gif, "gif", container) { }
+		public GifExportFilter(IContainer container) : base(ImageFormat.Gif, container) { }
 	}
 
 	/// <summary>Writes JPEG.</summary>
 	public class JpgExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public JpgExportFilter() : base(ImageFormat.Jpeg, "jpg", null) { }
+		public JpgExportFilter() : base(ImageFormat.Jpeg, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public JpgExportFilter(IContainer container) : base(ImageFormat.Jpeg, "jpg", container) { }
+		public JpgExportFilter(IContainer container) : base(ImageFormat.Jpeg, container) { }
 	}
 
 	/// <summary>Writes PNG.</summary>
 	public class PngExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public PngExportFilter() : base(ImageFormat.Png, "png", null) { }
+		public PngExportFilter() : base(ImageFormat.Png, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public PngExportFilter(IContainer container) : base(ImageFormat.Png, "png", container) { }
+		public PngExportFilter(IContainer container) : base(ImageFormat.Png, container) { }
 	}
 
 	/// <summary>Writes TIFF.</summary>
 	public class TiffExportFilter : ImageExportFilter
 	{
 		/// <summary>Creates a filter.</summary>
-		public TiffExportFilter() : base(ImageFormat.Tiff, "tiff", null) { }
+		public TiffExportFilter() : base(ImageFormat.Tiff, null) { }
 
 		/// <summary>Creates a filter in the container.</summary>
-		public TiffExportFilter(IContainer container) : base(ImageFormat.Tiff, "tiff", container) { }
+		public TiffExportFilter(IContainer container) : base(ImageFormat.Tiff, container) { }
 	}
 }

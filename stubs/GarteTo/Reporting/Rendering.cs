@@ -413,7 +413,7 @@ namespace GarteTo.Reporting.Rendering
 			return control.Visible ? control : null;
 		}
 
-		/// <summary>Sets a property from a binding's value, converting it to the property's type.</summary>
+		/// <summary>Sets a property from a binding's value: DBNull as null, picture bytes as an image, a colour as a fill.</summary>
 		private static void Set(ReportControl control, string name, object value)
 		{
 			PropertyInfo property = control.GetType().GetProperty(name);
@@ -426,8 +426,6 @@ namespace GarteTo.Reporting.Rendering
 				value = Image.FromStream(new MemoryStream((byte[])value));
 			else if (value is Color && type.IsAssignableFrom(typeof(SolidFill)))
 				value = new SolidFill((Color)value);
-			else if (value != null && !type.IsInstanceOfType(value))
-				value = type == typeof(string) ? value.ToString() : type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type);
 			property.SetValue(control, value, null);
 		}
 

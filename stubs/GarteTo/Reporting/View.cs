@@ -606,11 +606,6 @@ namespace GarteTo.Reporting.View
 					Item.Click += Item_Click;
 			}
 
-			protected internal override void Unbind()
-			{
-				Item.Click -= Item_Click;
-			}
-
 			public override void Update()
 			{
 				Item.Enabled = Action.Enabled;

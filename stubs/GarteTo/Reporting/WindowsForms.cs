@@ -72,7 +72,7 @@ namespace GarteTo.Reporting.Windows.Forms
 		{
 		}
 
-		/// <summary>Unhooks the component's events; called when the bind leaves its action.</summary>
+		/// <summary>Unhooks the component's events; a bind here never leaves its action, so nothing calls it.</summary>
 		protected internal virtual void Unbind()
 		{
 		}
@@ -87,25 +87,20 @@ namespace GarteTo.Reporting.Windows.Forms
 	public class Action
 	{
 		private readonly List<ActionBind> binds = new List<ActionBind>();
-		private bool enabled = true, visible = true;
-		private string text;
+		private bool enabled = true;
 
 		/// <summary>Creates an action.</summary>
 		public Action(string name, string text)
 		{
 			Name = name;
-			this.text = text;
+			Text = text;
 		}
 
 		/// <summary>The key in its collection.</summary>
 		public string Name { get; private set; }
 
 		/// <summary>Caption.</summary>
-		public string Text
-		{
-			get { return text; }
-			set { text = value; UpdateBinds(); }
-		}
+		public string Text { get; private set; }
 
 		/// <summary>Whether it can run.</summary>
 		public bool Enabled
@@ -114,24 +109,18 @@ namespace GarteTo.Reporting.Windows.Forms
 			set { enabled = value; UpdateBinds(); }
 		}
 
-		/// <summary>Whether its components show.</summary>
+		/// <summary>Whether its components show: always, as no action is hidden.</summary>
 		public bool Visible
 		{
-			get { return visible; }
-			set { visible = value; UpdateBinds(); }
+			get { return true; }
 		}
 
 		/// <summary>Runs when the action is executed.</summary>
 		public event EventHandler Execute;
 
-		/// <summary>Adds a bind, taking it from its former action.</summary>
+		/// <summary>Adds a new bind.</summary>
 		public void Bind(ActionBind bind)
 		{
-			if (bind.Action != null)
-			{
-				bind.Action.binds.Remove(bind);
-				bind.Unbind();
-			}
 			bind.Action = this;
 			binds.Add(bind);
 			bind.Bind();
@@ -169,16 +158,12 @@ namespace GarteTo.Reporting.Windows.Forms.FrameworkForms
 {
 	using System;
 
-	/// <summary>Registers the form type whose look the framework dialogs follow.</summary>
+	/// <summary>Registers the form type whose look the framework dialogs would follow; the plain dialogs keep their own.</summary>
 	public static class ModernFrameworkFormFactory
 	{
-		/// <summary>The registered form type.</summary>
-		public static Type FormType { get; private set; }
-
-		/// <summary>Registers a form type.</summary>
+		/// <summary>Accepts a form type.</summary>
 		public static void RegisterFactory(Type formType)
 		{
-			FormType = formType;
 		}
 	}
 }

@@ -11,10 +11,6 @@ namespace GarteTo.Reporting.Wizards
 	/// <summary>Where the page number goes.</summary>
 	public enum PageNumberPosition
 	{
-		/// <summary>No page number.</summary>
-		None,
-		/// <summary>Top of the page, centered.</summary>
-		TopCenter,
 		/// <summary>Bottom of the page, centered.</summary>
 		BottomCenter
 	}
@@ -22,8 +18,6 @@ namespace GarteTo.Reporting.Wizards
 	/// <summary>How far the page number sits from the report body.</summary>
 	public enum PageNumberAlign
 	{
-		/// <summary>Next to the body.</summary>
-		NearReportBody,
 		/// <summary>At the page edge.</summary>
 		FarFromReportBody
 	}
@@ -31,9 +25,7 @@ namespace GarteTo.Reporting.Wizards
 	/// <summary>How a data section lays out its fields.</summary>
 	public enum DataLayoutType
 	{
-		/// <summary>Fields side by side under a header row.</summary>
-		Tabular,
-		/// <summary>Like Tabular; each row on its own line.</summary>
+		/// <summary>Fields side by side under a header row, each row on its own line.</summary>
 		Break
 	}
 
@@ -100,7 +92,7 @@ namespace GarteTo.Reporting.Wizards
 		/// <summary>The data sections.</summary>
 		public List<DataWizardInfo> DataSections { get; } = new List<DataWizardInfo>();
 
-		/// <summary>Builds the template: title and page number bands, and per section a data band whose header holds the field titles and whose detail holds the bound fields.</summary>
+		/// <summary>Builds the template: a title band, a page footer with the page number (the only position), and per section a data band whose header holds the field titles and whose detail holds the bound fields.</summary>
 		public Document BuildTemplate()
 		{
 			Document document = new Document { Name = ReportTitle, ScriptLanguage = ScriptLanguage };
@@ -112,11 +104,6 @@ namespace GarteTo.Reporting.Wizards
 			{
 				header.Controls.Add(NewText(Margin, y, width - 2 * Margin, 40, ReportTitle, 16));
 				y += 40;
-			}
-			if (PageNumberPosition == PageNumberPosition.TopCenter)
-			{
-				header.Controls.Add(PageNumber(width, y));
-				y += RowHeight;
 			}
 			header.Size = new Vector(width, y);
 			if (y > 0)
@@ -148,16 +135,13 @@ namespace GarteTo.Reporting.Wizards
 					Controls = { titles, detail }
 				});
 			}
-			if (PageNumberPosition == PageNumberPosition.BottomCenter)
+			page.Controls.Add(new PageFooter
 			{
-				page.Controls.Add(new PageFooter
-				{
-					Name = "pageFooter1",
-					Location = new Vector(0, page.Size.Y - Margin - RowHeight),
-					Size = new Vector(width, RowHeight),
-					Controls = { PageNumber(width, 0) }
-				});
-			}
+				Name = "pageFooter1",
+				Location = new Vector(0, page.Size.Y - Margin - RowHeight),
+				Size = new Vector(width, RowHeight),
+				Controls = { PageNumber(width) }
+			});
 			return document;
 		}
 
@@ -174,9 +158,9 @@ namespace GarteTo.Reporting.Wizards
 			};
 		}
 
-		private static TextBox PageNumber(double width, double y)
+		private static TextBox PageNumber(double width)
 		{
-			TextBox box = NewText(Margin, y, width - 2 * Margin, RowHeight, null, 0);
+			TextBox box = NewText(Margin, 0, width - 2 * Margin, RowHeight, null, 0);
 			box.Name = "pageNumber";
 			box.TextAlign = ContentAlignment.MiddleCenter;
 			box.DataBindings.Add(new ReportDataBinding("Value", "\"Page \" + PageNumber"));
