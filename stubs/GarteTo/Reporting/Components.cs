@@ -62,8 +62,8 @@ namespace GarteTo.Reporting.Components
 	/// <summary>Handles <see cref="ReportSlot.GetReportParameter"/>.</summary>
 	public delegate void GetReportParameterEventHandler(object sender, GetReportParameterEventArgs e);
 
-	/// <summary>A click on a hyperlink of a rendered report.</summary>
-	public class HyperlinkEventArgs : EventArgs
+	/// <summary>A click on a hyperlink of a rendered report; Handled is set when the host has handled it.</summary>
+	public class HyperlinkEventArgs : HandledEventArgs
 	{
 		/// <summary>Creates the args.</summary>
 		public HyperlinkEventArgs(string hyperlink)
@@ -73,9 +73,6 @@ namespace GarteTo.Reporting.Components
 
 		/// <summary>The link.</summary>
 		public string Hyperlink { get; private set; }
-
-		/// <summary>Set when the host has handled the click.</summary>
-		public bool Handled { get; set; }
 	}
 
 	/// <summary>Handles <see cref="ReportSlot.HyperlinkClick"/>.</summary>
@@ -100,8 +97,8 @@ namespace GarteTo.Reporting.Components
 	/// <summary>Handles <see cref="ReportManager.ResolveSubReport"/>.</summary>
 	public delegate void ResolveSubReportEventHandler(object sender, ResolveSubReportEventArgs args);
 
-	/// <summary>An error while rendering.</summary>
-	public class RenderingErrorEventArgs : EventArgs
+	/// <summary>An error while rendering; setting Handled stops it from being thrown.</summary>
+	public class RenderingErrorEventArgs : HandledEventArgs
 	{
 		/// <summary>Creates the args.</summary>
 		public RenderingErrorEventArgs(Exception exception)
@@ -111,9 +108,6 @@ namespace GarteTo.Reporting.Components
 
 		/// <summary>The error.</summary>
 		public Exception Exception { get; private set; }
-
-		/// <summary>Set to stop the error from being thrown.</summary>
-		public bool Handled { get; set; }
 	}
 
 	#endregion

@@ -222,12 +222,13 @@ namespace GarteTo.Reporting.DOM
 		private static void ReadProperties(XElement element, object target)
 		{
 			bool isControl = element.Name.LocalName == "Control";
+			List<PropertyInfo> properties = Properties(target.GetType()).ToList();
 			foreach (XAttribute attribute in element.Attributes())
 			{
 				string name = attribute.Name.LocalName;
 				if (isControl && name == "Type")
 					continue;
-				PropertyInfo property = Properties(target.GetType()).LastOrDefault(p => p.Name == name);
+				PropertyInfo property = properties.LastOrDefault(p => p.Name == name);
 				if (property == null)
 					throw new FormatException("Unknown attribute " + name + " of " + element.Name.LocalName);
 				property.SetValue(target, Parse(attribute.Value, property.PropertyType), null);

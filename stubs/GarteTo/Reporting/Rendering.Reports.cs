@@ -70,19 +70,18 @@ namespace GarteTo.Reporting.Rendering
 		#region Groups
 
 		/// <summary>Sorts the band's rows by its group levels (none for a band without group bands).</summary>
-		private Grouping Group(DataBand band, DataBandRow row, ref IList data, double x)
+		private Grouping Group(DataBand band, DataBandRow row, IList data, double x)
 		{
 			List<GroupBand> levels = new List<GroupBand>();
 			for (GroupBand level = band.Controls.OfType<GroupBand>().FirstOrDefault(); level != null; level = level.Controls.OfType<GroupBand>().FirstOrDefault())
 				levels.Add(level);
-			IList rows = data;
-			object[][] keys = new object[rows.Count][];
-			for (int i = 0; i < rows.Count; i++)
+			object[][] keys = new object[data.Count][];
+			for (int i = 0; i < data.Count; i++)
 			{
-				row.Current = rows[i];
+				row.Current = data[i];
 				keys[i] = levels.Select(Evaluate).ToArray();
 			}
-			IOrderedEnumerable<int> order = Enumerable.Range(0, rows.Count).OrderBy(i => 0);
+			IOrderedEnumerable<int> order = Enumerable.Range(0, data.Count).OrderBy(i => 0);
 			for (int k = 0; k < levels.Count; k++)
 			{
 				int level = k;
@@ -92,8 +91,7 @@ namespace GarteTo.Reporting.Rendering
 					order = order.ThenByDescending(i => keys[i][level], Comparer<object>.Default);
 			}
 			int[] sorted = order.ToArray();
-			data = sorted.Select(i => rows[i]).ToList();
-			return new Grouping { Levels = levels, Data = data, Keys = sorted.Select(i => keys[i]).ToArray(), Row = row, X = x };
+			return new Grouping { Levels = levels, Data = sorted.Select(i => data[i]).ToList(), Keys = sorted.Select(i => keys[i]).ToArray(), Row = row, X = x };
 		}
 
 		/// <summary>Before row i (after the last one when i is the count): prints the footers of the groups that end
@@ -114,10 +112,7 @@ namespace GarteTo.Reporting.Rendering
 					PrintGroup(g, k, i, true);
 			}
 			if (i < g.Data.Count)
-			{
-				g.Row.Current = g.Data[i];
 				scopes[g.Row] = new[] { g.Data[i] };
-			}
 			return level < count;
 		}
 
@@ -164,9 +159,7 @@ namespace GarteTo.Reporting.Rendering
 		/// <summary>The total over the given rows of a band that holds the total's band.</summary>
 		private decimal Sum(Total total, DataBand band, IList list)
 		{
-			DataBandRow row;
-			if (band.Name == null || !rows.TryGetValue(band.Name, out row))
-				row = new DataBandRow();
+			DataBandRow row = Row(band);
 			object current = row.Current;
 			int number = row.LineNumber;
 			DataBand was = row.Band;

@@ -23,7 +23,6 @@ namespace GarteTo.Reporting.Rendering
 	internal partial class Renderer
 	{
 		private readonly Dictionary<ReportControl, string> styleNames = new Dictionary<ReportControl, string>();
-		private ReportScriptBase scriptObject;
 
 		/// <summary>The members the document's code adds to the script class: RunScript (the Script), the
 		/// CommonScript, and a BuildPage{index} method per page with a ManualBuildScript; null when there is no code.</summary>
@@ -38,11 +37,7 @@ namespace GarteTo.Reporting.Rendering
 		/// <summary>Runs the page's ManualBuildScript; false when the page has none (or it did not compile).</summary>
 		private bool ManualBuild(Page page)
 		{
-			Action build = scriptObject == null ? null
-				: (Action)Delegate.CreateDelegate(typeof(Action), scriptObject, "BuildPage" + template.Pages.IndexOf(page), false, false);
-			if (build != null)
-				Try(build, page.Name + ".ManualBuildScript");
-			return build != null;
+			return Run("BuildPage" + template.Pages.IndexOf(page), page.Name + ".ManualBuildScript");
 		}
 
 		/// <summary>See <see cref="ReportScriptBase.Build"/>.</summary>

@@ -4,6 +4,7 @@ namespace GarteTo.Reporting.Rendering
 	using System;
 	using System.CodeDom.Compiler;
 	using System.Collections;
+	using System.Collections.Concurrent;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
@@ -98,6 +99,7 @@ namespace GarteTo.Reporting.Rendering
 	internal partial class Renderer
 	{
 		private static readonly Dictionary<string, CompilerResults> compiled = new Dictionary<string, CompilerResults>();
+		private static readonly ConcurrentDictionary<Type, PropertyInfo[]> copied = new ConcurrentDictionary<Type, PropertyInfo[]>();
 		private static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
 
 		private readonly ReportSlot slot;
@@ -107,6 +109,7 @@ namespace GarteTo.Reporting.Rendering
 		private readonly List<DataBandRow> open = new List<DataBandRow>();
 		private readonly List<Action> runningHeaders = new List<Action>();
 		private Document output;
+		private ReportScriptBase scriptObject;
 		private Page templatePage, masterPage, page;
 		private double y, top, bottom;
 
@@ -138,8 +141,9 @@ namespace GarteTo.Reporting.Rendering
 		internal object Resolve(string name)
 		{
 			ReportManager manager = slot.Manager;
-			if (Own(name) != null || manager == null)
-				return Own(name);
+			object own = Own(name);
+			if (own != null || manager == null)
+				return own;
 			object source = manager.ResolveDataSource(name);
 			int dot = name.IndexOf('.');
 			DataSet set = source == null && dot > 0 ? manager.ResolveDataSource(name.Substring(0, dot)) as DataSet : null;
@@ -153,10 +157,9 @@ namespace GarteTo.Reporting.Rendering
 				: ((ISubReportsResolver)slot.Manager).ResolveSubReport(template.MasterReport);
 			if (master != null && master.Pages.Count == 0)
 				master = null;
-			Action script = Compile(WithSubReports(master == null ? new[] { template } : new[] { template, master }));
+			scriptObject = Compile(WithSubReports(master == null ? new[] { template } : new[] { template, master }));
 			output = new Document { Name = template.Name, IsTemplate = false, ScriptLanguage = template.ScriptLanguage };
-			if (script != null)
-				Try(script, "The script");
+			Run("RunScript", "The script");
 			foreach (Parameter parameter in template.Parameters)
 				output.Parameters.Add(new Parameter(parameter.Name, parameter.Value));
 			foreach (Page pageTemplate in template.Pages)
@@ -227,12 +230,10 @@ namespace GarteTo.Reporting.Rendering
 				FlowSubReport((SubReport)band, x);
 				return;
 			}
-			DataBandRow row;
-			if (template.Name == null || !rows.TryGetValue(template.Name, out row))
-				row = new DataBandRow();
+			DataBandRow row = Row(template);
 			row.Band = template;
-			IList data = Rows(template);
-			Grouping grouping = Group(template, row, ref data, x);
+			Grouping grouping = Group(template, row, Rows(template), x);
+			IList data = grouping.Data;
 			Detail detail = template.Controls.OfType<Detail>().FirstOrDefault();
 			Header header = template.Controls.OfType<Header>().FirstOrDefault();
 			List<DataBand> nested = (detail == null ? template.Controls : detail.Controls.Concat(template.Controls)).OfType<DataBand>().ToList();
@@ -297,6 +298,13 @@ namespace GarteTo.Reporting.Rendering
 				Place(end, x, y);
 				y += end.Height;
 			}
+		}
+
+		/// <summary>The row that expressions read for a band: the script's field of the band's name, else a new one.</summary>
+		private DataBandRow Row(DataBand band)
+		{
+			DataBandRow row;
+			return band.Name != null && rows.TryGetValue(band.Name, out row) ? row : new DataBandRow();
 		}
 
 		/// <summary>The rows of a band: a data source of the manager, or "Master.Relation", the child rows of the
@@ -399,9 +407,10 @@ namespace GarteTo.Reporting.Rendering
 		private ReportControl Instance(ReportControl template)
 		{
 			ReportControl control = (ReportControl)Activator.CreateInstance(template.GetType());
-			foreach (PropertyInfo property in template.GetType().GetProperties())
-				if (property.GetSetMethod() != null && property.GetIndexParameters().Length == 0)
-					property.SetValue(control, property.GetValue(template, null), null);
+			PropertyInfo[] properties = copied.GetOrAdd(template.GetType(),
+				type => type.GetProperties().Where(p => p.GetSetMethod() != null && p.GetIndexParameters().Length == 0).ToArray());
+			foreach (PropertyInfo property in properties)
+				property.SetValue(control, property.GetValue(template, null), null);
 			control.Template = template;
 			foreach (ReportDataBinding binding in template.DataBindings)
 			{
@@ -440,6 +449,16 @@ namespace GarteTo.Reporting.Rendering
 				throw error;
 		}
 
+		/// <summary>Runs the script class's method of that name, if it has one; false when it has none.</summary>
+		private bool Run(string method, string what)
+		{
+			Action action = scriptObject == null ? null
+				: (Action)Delegate.CreateDelegate(typeof(Action), scriptObject, method, false, false);
+			if (action != null)
+				Try(action, what);
+			return action != null;
+		}
+
 		private void Try(Action action, string what)
 		{
 			try
@@ -455,9 +474,9 @@ namespace GarteTo.Reporting.Rendering
 		/// <summary>
 		/// Compiles the bindings of the documents and the first one's script into one class derived from the
 		/// slot's ReportScriptType, with a field per data band; a binding (or the script) that does not compile
-		/// raises RenderingError and is left out. Returns the script, or null when there is none.
+		/// raises RenderingError and is left out. Returns an instance of the class, or null when there is nothing to compile.
 		/// </summary>
-		private Action Compile(Document[] documents)
+		private ReportScriptBase Compile(Document[] documents)
 		{
 			List<ReportControl> controls = documents.SelectMany(d => d.Pages).SelectMany(All).ToList();
 			List<ReportDataBinding> items = controls.SelectMany(Bindings).ToList();
@@ -490,22 +509,22 @@ namespace GarteTo.Reporting.Rendering
 				starts.Add(line);
 				add(script ?? "");
 				add("}");
+				string code = source.ToString();
 				CompilerResults results;
 				lock (compiled)
-					if (!compiled.TryGetValue(source.ToString(), out results))
-						compiled[source.ToString()] = results = provider.CompileAssemblyFromSource(References(baseType), source.ToString());
+					if (!compiled.TryGetValue(code, out results))
+						compiled[code] = results = provider.CompileAssemblyFromSource(References(baseType), code);
 				CompilerError error = results.Errors.Cast<CompilerError>().FirstOrDefault(e => !e.IsWarning);
 				if (error == null)
 				{
 					Type type = results.CompiledAssembly.GetType("RenderScript");
 					ReportScriptBase instance = (ReportScriptBase)Activator.CreateInstance(type);
 					instance.Renderer = this;
-					scriptObject = instance;
 					foreach (string name in names)
 						type.GetField(name).SetValue(instance, rows[name] = new DataBandRow());
 					for (int i = 0; i < items.Count; i++)
 						bindings[items[i]] = (Func<object>)Delegate.CreateDelegate(typeof(Func<object>), instance, "B" + i);
-					return script == null ? null : (Action)Delegate.CreateDelegate(typeof(Action), instance, "RunScript");
+					return instance;
 				}
 				int index = starts.FindLastIndex(s => s <= error.Line);
 				ReportControl owner = index < 0 || index == items.Count ? null : controls.First(c => Bindings(c).Contains(items[index]));
