@@ -2,7 +2,6 @@
 namespace GarteTo.Reporting.Export.OpenXML
 {
 	using System.Collections.Generic;
-	using System.Globalization;
 	using System.IO;
 	using System.IO.Compression;
 	using System.Xml;
@@ -36,19 +35,20 @@ namespace GarteTo.Reporting.Export.OpenXML
 					List<float> widths = ColumnWidths(rows);
 					writer.WriteStartElement("worksheet", Main);
 					if (widths.Count > 0)
-						writer.WriteStartElement("cols", Main);
-					for (int i = 0; i < widths.Count; i++)
 					{
-						// Widths count characters of about 7 pixels at 96 dpi.
-						writer.WriteStartElement("col", Main);
-						writer.WriteAttributeString("min", (i + 1).ToString());
-						writer.WriteAttributeString("max", (i + 1).ToString());
-						writer.WriteAttributeString("width", (widths[i] * 0.96f / 7).ToString(CultureInfo.InvariantCulture));
-						writer.WriteAttributeString("customWidth", "1");
+						writer.WriteStartElement("cols", Main);
+						for (int i = 0; i < widths.Count; i++)
+						{
+							// Widths count characters of about 7 pixels at 96 dpi.
+							writer.WriteStartElement("col", Main);
+							writer.WriteAttributeString("min", (i + 1).ToString());
+							writer.WriteAttributeString("max", (i + 1).ToString());
+							writer.WriteAttributeString("width", Invariant("{0}", widths[i] * 0.96f / 7));
+							writer.WriteAttributeString("customWidth", "1");
+							writer.WriteEndElement();
+						}
 						writer.WriteEndElement();
 					}
-					if (widths.Count > 0)
-						writer.WriteEndElement();
 					writer.WriteStartElement("sheetData", Main);
 					int number = 0;
 					foreach (List<Cell> row in rows)

@@ -115,7 +115,7 @@ namespace GarteTo.Reporting.Designer
 			Slot = slot;
 			Document = document;
 			selected = null;
-			PageNumber = 0;
+			pageNumber = 0;
 			NotifyChanged();
 			SelectedControl = Page;
 		}
@@ -193,7 +193,7 @@ namespace GarteTo.Reporting.Designer
 		/// <summary>"textBox1", "textBox2"...: the first name of the type no control of the template has.</summary>
 		private string NewName(Type type)
 		{
-			HashSet<string> names = new HashSet<string>(Document.Pages.SelectMany(p => Placed(p, 0, 0).Select(c => c.Key.Name)));
+			HashSet<string> names = new HashSet<string>(Document.Pages.SelectMany(p => PagePainter.Placed(p, true).Select(c => c.Key.Name)));
 			string prefix = char.ToLowerInvariant(type.Name[0]) + type.Name.Substring(1);
 			int i = 1;
 			while (names.Contains(prefix + i))
@@ -211,7 +211,7 @@ namespace GarteTo.Reporting.Designer
 		{
 			IEnumerable<string> names = dataSourceManager == null ? new string[0] : dataSourceManager.Names;
 			if (Document != null)
-				names = names.Concat(Document.Pages.SelectMany(p => Placed(p, 0, 0)).Select(c => c.Key).OfType<DataBand>().Select(b => b.DataSource));
+				names = names.Concat(Document.Pages.SelectMany(p => PagePainter.Placed(p, true)).Select(c => c.Key).OfType<DataBand>().Select(b => b.DataSource));
 			Dictionary<string, object> found = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 			foreach (string name in names.Where(n => !string.IsNullOrEmpty(n)))
 			{
@@ -252,7 +252,7 @@ namespace GarteTo.Reporting.Designer
 			Document copy = DocumentSerializer.Load(DocumentSerializer.Save(Document));
 			if (!string.IsNullOrWhiteSpace(copy.Script))
 				copy.Script = "if (false) {\n" + copy.Script + "\n}";
-			foreach (DataBand band in copy.Pages.SelectMany(p => Placed(p, 0, 0)).Select(c => c.Key).OfType<DataBand>())
+			foreach (DataBand band in copy.Pages.SelectMany(p => PagePainter.Placed(p, true)).Select(c => c.Key).OfType<DataBand>())
 				band.DataSource = null;
 			CreateSlot(copy, errors).RenderDocument();
 			return errors;
@@ -261,18 +261,6 @@ namespace GarteTo.Reporting.Designer
 		#endregion
 
 		#region Drawing and mouse
-
-		/// <summary>Each control under the parent with its bounds on the page, parents before their controls.</summary>
-		private static IEnumerable<KeyValuePair<ReportControl, RectangleF>> Placed(ReportControl parent, float x, float y)
-		{
-			foreach (ReportControl control in parent.Controls)
-			{
-				RectangleF bounds = new RectangleF(x + (float)control.Location.X, y + (float)control.Location.Y, (float)control.Size.X, (float)control.Size.Y);
-				yield return new KeyValuePair<ReportControl, RectangleF>(control, bounds);
-				foreach (KeyValuePair<ReportControl, RectangleF> inner in Placed(control, bounds.X, bounds.Y))
-					yield return inner;
-			}
-		}
 
 		/// <summary>Draws the page white, its contents as the engine's painter does, then the outlines, band names,
 		/// bound expressions of text boxes without text, and a frame round the selected control.</summary>
@@ -292,7 +280,7 @@ namespace GarteTo.Reporting.Designer
 			using (Font expression = new Font("Arial", 12, FontStyle.Italic, GraphicsUnit.World))
 			using (StringFormat right = new StringFormat(StringFormatFlags.NoClip) { Alignment = StringAlignment.Far })
 			{
-				foreach (KeyValuePair<ReportControl, RectangleF> placed in Placed(page, 0, 0))
+				foreach (KeyValuePair<ReportControl, RectangleF> placed in PagePainter.Placed(page, true))
 				{
 					RectangleF r = placed.Value;
 					TextBox text = placed.Key as TextBox;
@@ -309,7 +297,7 @@ namespace GarteTo.Reporting.Designer
 				}
 				if (selected != null && selected != page)
 				{
-					RectangleF r = Placed(page, 0, 0).FirstOrDefault(p => p.Key == selected).Value;
+					RectangleF r = PagePainter.Placed(page, true).FirstOrDefault(p => p.Key == selected).Value;
 					g.DrawRectangle(mark, r.X, r.Y, r.Width, r.Height);
 				}
 			}
@@ -324,7 +312,7 @@ namespace GarteTo.Reporting.Designer
 			if (page == null)
 				return;
 			PointF at = new PointF((e.X - AutoScrollPosition.X - Gap) / Zoom, (e.Y - AutoScrollPosition.Y - Gap) / Zoom);
-			SelectedControl = Placed(page, 0, 0).LastOrDefault(p => p.Value.Contains(at)).Key ?? page;
+			SelectedControl = PagePainter.Placed(page, true).LastOrDefault(p => p.Value.Contains(at)).Key ?? page;
 		}
 
 		#endregion

@@ -2,11 +2,12 @@
 namespace GarteTo.Reporting.Rendering
 {
 	using System;
+	using System.Collections.Generic;
 	using System.Drawing;
 	using GarteTo.Framework.Drawing;
 	using GarteTo.Reporting.DOM;
 
-	/// <summary>Finds the output controls of a page and draws them; shared by the export filters and the viewer.</summary>
+	/// <summary>Finds the controls of a page and draws them; shared by the export filters, the viewer, the printer and the designer.</summary>
 	public static class PagePainter
 	{
 		/// <summary>The font of text boxes without one.</summary>
@@ -16,19 +17,29 @@ namespace GarteTo.Reporting.Rendering
 		/// bounds on the page in 1/100 inch: the locations of the controls holding it are added.</summary>
 		public static void Walk(ReportControl page, Action<ReportControl, RectangleF> visit)
 		{
-			Walk(page, 0, 0, visit);
+			foreach (KeyValuePair<ReportControl, RectangleF> placed in Placed(page, false))
+				if (placed.Key is TextBox || placed.Key is Picture)
+					visit(placed.Key, placed.Value);
 		}
 
-		private static void Walk(ReportControl parent, float x, float y, Action<ReportControl, RectangleF> visit)
+		/// <summary>Each control under the parent with its bounds on the page in 1/100 inch, parents before their
+		/// controls; hidden controls, and those they hold, only when <paramref name="hidden"/> is set (the designer
+		/// shows them).</summary>
+		public static IEnumerable<KeyValuePair<ReportControl, RectangleF>> Placed(ReportControl parent, bool hidden)
+		{
+			return Placed(parent, hidden, 0, 0);
+		}
+
+		private static IEnumerable<KeyValuePair<ReportControl, RectangleF>> Placed(ReportControl parent, bool hidden, float x, float y)
 		{
 			foreach (ReportControl control in parent.Controls)
 			{
-				if (!control.Visible)
+				if (!hidden && !control.Visible)
 					continue;
 				RectangleF bounds = new RectangleF(x + (float)control.Location.X, y + (float)control.Location.Y, (float)control.Size.X, (float)control.Size.Y);
-				if (control is TextBox || control is Picture)
-					visit(control, bounds);
-				Walk(control, bounds.X, bounds.Y, visit);
+				yield return new KeyValuePair<ReportControl, RectangleF>(control, bounds);
+				foreach (KeyValuePair<ReportControl, RectangleF> inner in Placed(control, hidden, bounds.X, bounds.Y))
+					yield return inner;
 			}
 		}
 
