@@ -140,13 +140,26 @@ namespace ReportSharpShooterSamplesCenter
 		/// <summary>The connection string used when the config file has no "NWind" entry.</summary>
 		public const string DefaultConnectionString = "Data Source=|DataDirectory|NWind.db;Version=3";
 
+		/// <summary>The connection string with its data source resolved, once the database file exists.</summary>
+		private static string connectionString;
+
 		/// <summary>
 		/// Opens a connection to the NWind database, the "NWind" connection string of the config
 		/// file. Its data source is resolved against the program's folder (which |DataDirectory|
-		/// stands for); when that file is missing, it is created first from <c>NWind.sql</c> in
-		/// the program's folder.
+		/// stands for); when that file is missing at the first call, it is created first from
+		/// <c>NWind.sql</c> in the program's folder.
 		/// </summary>
 		public static SqliteConnection OpenConnection()
+		{
+			if (connectionString == null)
+				connectionString = ResolveConnectionString();
+			SqliteConnection result = new SqliteConnection(connectionString);
+			result.Open();
+			return result;
+		}
+
+		/// <summary>Resolves the data source of the connection string, creating the database file when it is missing.</summary>
+		private static string ResolveConnectionString()
 		{
 			string folder = AppDomain.CurrentDomain.BaseDirectory;
 			DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = ConfigurationManager.ConnectionStrings["NWind"]?.ConnectionString ?? DefaultConnectionString };
@@ -177,9 +190,7 @@ namespace ReportSharpShooterSamplesCenter
 				}
 			}
 			builder["Data Source"] = file;
-			SqliteConnection result = new SqliteConnection(builder.ConnectionString);
-			result.Open();
-			return result;
+			return builder.ConnectionString;
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace ComponentFactory.Krypton.Navigator
 	public class DirectionActionEventArgs : EventArgs { }
 
 	#region Settings
-	/// <summary>Tab strip settings. The inset and item sizes apply when the tabs are next laid out.</summary>
+	/// <summary>Tab strip settings. The inset and item sizes apply to the tabs of the pages added after them.</summary>
 	public class NavigatorBar
 	{
 		public int BarFirstItemInset { get; set; }
@@ -76,19 +76,20 @@ namespace ComponentFactory.Krypton.Navigator
 		readonly KryptonNavigator owner;
 		internal PageCollection(KryptonNavigator owner) { this.owner = owner; }
 		public void AddRange(KryptonPage[] pages) { foreach (KryptonPage page in pages) Add(page); }
-		protected override void InsertItem(int index, KryptonPage page) { base.InsertItem(index, page); owner.Attach(page); }
+		protected override void InsertItem(int index, KryptonPage page) { base.InsertItem(index, page); owner.Attach(page, index); }
 	}
 	#endregion
 
 	#region Page
 	/// <summary>
-	/// A page of a navigator. Its Visible says whether it has a tab; the navigator itself shows
+	/// A page of a navigator. Its Visible says whether its tab shows; the navigator itself shows
 	/// the page control only while it is the selected page.
 	/// </summary>
 	public class KryptonPage : Panel, ISupportInitialize
 	{
 		bool visible = true;
 		internal KryptonNavigator Owner;
+		internal CheckBox Tab;
 
 		public Size AutoHiddenSlideSize { get; set; }
 		public int Flags { get; set; }
@@ -116,7 +117,8 @@ namespace ComponentFactory.Krypton.Navigator
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
-			Owner?.PagesChanged();
+			if (Tab != null)
+				Tab.Text = Text;
 		}
 
 		public void BeginInit() { }
@@ -163,7 +165,7 @@ namespace ComponentFactory.Krypton.Navigator
 			set
 			{
 				if (value != null && value.Owner == this && value.Visible)
-					Sync(value, false);
+					Sync(value);
 			}
 		}
 
@@ -194,21 +196,31 @@ namespace ComponentFactory.Krypton.Navigator
 			button.Enabled = display != ButtonDisplay.ShowDisabled;
 		}
 
-		internal void Attach(KryptonPage page)
+		/// <summary>Takes in the page at the index of Pages, with its tab at the same place of the strip.</summary>
+		internal void Attach(KryptonPage page, int index)
 		{
 			page.Owner = this;
 			page.Dock = DockStyle.Fill;
 			body.Controls.Add(page);
+			tabs.Padding = new Padding(Bar.BarFirstItemInset, 1, 0, 0);
+			page.Tab = new CheckBox
+			{
+				Appearance = Appearance.Button, AutoCheck = false, AutoSize = true, Text = page.Text,
+				TextAlign = ContentAlignment.MiddleCenter, MinimumSize = Bar.ItemMinimumSize, MaximumSize = Bar.ItemMaximumSize
+			};
+			page.Tab.Click += (s, e) => SelectedPage = page;
+			tabs.Controls.Add(page.Tab);
+			tabs.Controls.SetChildIndex(page.Tab, index);
 			PagesChanged();
 		}
 
-		internal void PagesChanged() { Sync(selected, true); }
+		internal void PagesChanged() { Sync(selected); }
 
 		/// <summary>
 		/// Selects the wanted page, or if it cannot be shown the nearest visible page after it
-		/// (else before it); rebuilds the tabs if asked; shows only the selected page.
+		/// (else before it); shows the tabs of the visible pages and only the selected page.
 		/// </summary>
-		void Sync(KryptonPage want, bool rebuild)
+		void Sync(KryptonPage want)
 		{
 			KryptonPage old = selected;
 			if (want == null || want.Owner != this || !want.Visible)
@@ -217,26 +229,12 @@ namespace ComponentFactory.Krypton.Navigator
 				want = Pages.Skip(i).Concat(Pages.Take(i).Reverse()).FirstOrDefault(p => p.Visible);
 			}
 			selected = want;
-			if (rebuild)
-			{
-				while (tabs.Controls.Count > 0)
-					tabs.Controls[0].Dispose();
-				tabs.Padding = new Padding(Bar.BarFirstItemInset, 1, 0, 0);
-				foreach (KryptonPage page in Pages.Where(p => p.Visible))
-				{
-					CheckBox tab = new CheckBox
-					{
-						Appearance = Appearance.Button, AutoCheck = false, AutoSize = true, Tag = page, Text = page.Text,
-						TextAlign = ContentAlignment.MiddleCenter, MinimumSize = Bar.ItemMinimumSize, MaximumSize = Bar.ItemMaximumSize
-					};
-					tab.Click += (s, e) => SelectedPage = page;
-					tabs.Controls.Add(tab);
-				}
-			}
-			foreach (Control tab in tabs.Controls)
-				((CheckBox)tab).Checked = tab.Tag == selected;
 			foreach (KryptonPage page in Pages)
+			{
+				page.Tab.Visible = page.Visible;
+				page.Tab.Checked = page == selected;
 				page.Display(page == selected);
+			}
 			if (old != selected)
 				SelectedPageChanged?.Invoke(this, EventArgs.Empty);
 		}

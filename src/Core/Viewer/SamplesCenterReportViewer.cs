@@ -77,26 +77,22 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 
 		private void designButton_Click(object sender, EventArgs e)
 		{
-			if (Extension != null)
-				Extension.DesignTemplate();
+			Extension?.DesignTemplate();
 		}
 
 		private void runChartButton_Click(object sender, EventArgs e)
 		{
-			if (Extension != null)
-				Extension.RunChartSamplesCenter();
+			Extension?.RunChartSamplesCenter();
 		}
 
 		private void runIMKButton_Click(object sender, EventArgs e)
 		{
-			if (Extension != null)
-				Extension.RunInstrumentationCenter();
+			Extension?.RunInstrumentationCenter();
 		}
 
 		private void runOLAPButton_Click(object sender, EventArgs e)
 		{
-			if (Extension != null)
-				Extension.RunOLAPCenter();
+			Extension?.RunOLAPCenter();
 		}
 
 		#endregion

@@ -98,17 +98,18 @@ namespace GarteTo.Reporting.Wizards
 			Document document = new Document { Name = ReportTitle, ScriptLanguage = ScriptLanguage };
 			Page page = new Page { Name = "page1" };
 			document.Pages.Add(page);
-			double width = page.Size.X, y = 0;
-			PageHeader header = new PageHeader { Name = "pageHeader1", Location = new Vector(0, Margin) };
+			double width = page.Size.X, y = Margin;
 			if (!string.IsNullOrEmpty(ReportTitle))
 			{
-				header.Controls.Add(NewText(Margin, y, width - 2 * Margin, 40, ReportTitle, 16));
+				page.Controls.Add(new PageHeader
+				{
+					Name = "pageHeader1",
+					Location = new Vector(0, Margin),
+					Size = new Vector(width, 40),
+					Controls = { NewText(Margin, 0, width - 2 * Margin, 40, ReportTitle, 16) }
+				});
 				y += 40;
 			}
-			header.Size = new Vector(width, y);
-			if (y > 0)
-				page.Controls.Add(header);
-			y += Margin;
 			for (int i = 0; i < DataSections.Count; i++, y += 2 * RowHeight)
 			{
 				string band = "dataBand" + (i + 1);
