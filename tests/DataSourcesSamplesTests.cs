@@ -24,16 +24,12 @@ namespace GarteTo.Examples.RSS.Tests
 		private List<TextBox> boxes;
 
 		/// <summary>Renders the sample's report, failing on any rendering error; keeps its text boxes.</summary>
-		private Document Render(IReportControl sample)
+		private Document RenderWithoutErrors(IReportControl sample)
 		{
-			sample.PrepareData();
-			ReportSlot slot = sample.GetReportSlot();
-			List<string> errors = new List<string>();
-			slot.RenderingError += (sender, e) => { errors.Add(e.Exception.Message); e.Handled = true; };
-			slot.Prepare();
-			Assert.That(errors, Is.Empty);
-			boxes = slot.Document.Pages.SelectMany(p => p.Controls).OfType<TextBox>().ToList();
-			return slot.Document;
+			Document document = Render(sample);
+			Assert.That(RenderingErrors, Is.Empty);
+			boxes = Boxes(document);
+			return document;
 		}
 
 		/// <summary>The printed text boxes made from the template control of that name.</summary>
@@ -57,7 +53,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void TextShowsFormatsOfTheOrders()
 		{
-			Render(new TextReportControl());
+			RenderWithoutErrors(new TextReportControl());
 			Assert.That(Texts("dateTextBox")[0], Is.EqualTo(new DateTime(2024, 1, 8).ToString("d")));
 			Assert.That(Texts("numberTextBox")[0], Is.EqualTo(32.38m.ToString("N2")));
 			Assert.That(Boxes("alignTextBox2")[0].TextAlign, Is.EqualTo(ContentAlignment.MiddleCenter));
@@ -67,9 +63,9 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void BarCodesAndPicturesShowTheirRows()
 		{
-			Render(new BarCodesReportControl());
+			RenderWithoutErrors(new BarCodesReportControl());
 			Assert.That(Texts("code39TextBox").First(), Is.EqualTo("*00001*"));
-			Document document = Render(new PicturesReportControl());
+			Document document = RenderWithoutErrors(new PicturesReportControl());
 			Assert.That(Texts("nameTextBox"), Has.Member("Dr. Andrew Whitfield").And.Count.EqualTo(6));
 			Assert.That(document.Pages[0].Controls.OfType<Picture>().Count(), Is.EqualTo(6));
 		}
@@ -77,7 +73,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void ShapesDrawAnEllipseFrameAndLineForEachCategory()
 		{
-			Document document = Render(new ShapesReportControl());
+			Document document = RenderWithoutErrors(new ShapesReportControl());
 			Assert.That(document.Pages[0].Controls.OfType<Picture>().Count(p => p.Image != null), Is.EqualTo(5));
 			TextBox frame = Boxes("rectangleTextBox")[0], name = Boxes("nameTextBox")[0];
 			Assert.That(name.Text, Is.EqualTo("Beverages"));
@@ -89,19 +85,19 @@ namespace GarteTo.Examples.RSS.Tests
 		public void ChartsSizeTheirBarsByTheValues()
 		{
 			ChartTypesReportControl chart = new ChartTypesReportControl();
-			Render(chart);
+			RenderWithoutErrors(chart);
 			Assert.That(Get<SamplesCenterReportViewer>(chart, "reportViewer1").RunChartSCEnabled, Is.True);
 			TextBox column = Boxes("columnTextBox")[15], stock = Boxes("stockTextBox")[1], onOrder = Boxes("onOrderTextBox")[1];
 			Assert.That(column.Size.Y, Is.EqualTo(125), "Tiger Prawns, 62.50");
 			Assert.That(column.Location.Y + column.Size.Y, Is.EqualTo(Boxes("columnTextBox")[0].Location.Y + Boxes("columnTextBox")[0].Size.Y), "on one base line");
 			Assert.That(onOrder.Location.X, Is.EqualTo(stock.Location.X + stock.Size.X), "stacked");
 
-			Render(new MoreChartTypesReportControl());
+			RenderWithoutErrors(new MoreChartTypesReportControl());
 			Assert.That(Boxes("requiredTextBox").Select(b => b.Size.X).Distinct(), Is.EqualTo(new[] { 28 * 1.75 }));
 			Assert.That(Boxes("shippedTextBox")[0].Size.X, Is.EqualTo(7 * 1.75));
 			Assert.That(Boxes("shippedTextBox")[19].Size.X, Is.EqualTo(0), "not shipped");
 
-			Render(new ChartOnDataBandReportControl());
+			RenderWithoutErrors(new ChartOnDataBandReportControl());
 			List<TextBox> rows = boxes.Where(t => t.Template.Name == "categoryTextBox" || t.Template.Name == "productTextBox").OrderBy(t => t.Location.Y).ToList();
 			Assert.That(rows.Select(t => t.Text).Take(5), Is.EqualTo(new[] { "Beverages", "Highland Black Tea", "Sunrise Orange Juice", "Alpine Mineral Water", "Spiced Apple Cider" }));
 			Assert.That(Boxes("barTextBox")[0].Size.X, Is.EqualTo(18 * 6));
@@ -111,13 +107,13 @@ namespace GarteTo.Examples.RSS.Tests
 		public void InstrumentsShowStockAndDiscountShares()
 		{
 			InstrumentationTypesControl types = new InstrumentationTypesControl();
-			Render(types);
+			RenderWithoutErrors(types);
 			Assert.That(Get<SamplesCenterReportViewer>(types, "reportViewer1").RunIMKSCEnabled, Is.True);
 			Assert.That(Texts("digitalTextBox")[2], Is.EqualTo("120"));
 			Assert.That(((SolidFill)Boxes("lampTextBox")[5].Fill).Color, Is.EqualTo(Color.Red), "Wild Herb Mustard: 0 in stock");
 			Assert.That(((SolidFill)Boxes("lampTextBox")[0].Fill).Color, Is.EqualTo(Color.LimeGreen));
 
-			Render(new InstrumentOnDataBandControl());
+			RenderWithoutErrors(new InstrumentOnDataBandControl());
 			DataRow order = Table("SELECT SUM(UnitPrice * Quantity * Discount) / SUM(UnitPrice * Quantity) AS Share FROM [Order Details] WHERE OrderID = 10311").Rows[0];
 			int index = Texts("orderTextBox").IndexOf("10311");
 			Assert.That(Boxes("gaugeTextBox")[index].Size.X, Is.EqualTo(Convert.ToDouble(order["Share"]) * 1000).Within(0.01));
@@ -126,7 +122,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void BoolReportControlPrintsTrueAndFalse()
 		{
-			Render(new CustomReportControlReportControl());
+			RenderWithoutErrors(new CustomReportControlReportControl());
 			Assert.That(Texts("discontinuedBool").Take(4), Is.EqualTo(new[] { "False", "False", "False", "True" }));
 			Assert.That(((SolidFill)Boxes("discontinuedBool")[3].TextFill).Color, Is.EqualTo(Color.Green));
 			Assert.That(Texts("inStockBool")[5], Is.EqualTo("False"));
@@ -135,7 +131,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void AdoPrintsEachAuthorsBooksUnderIt()
 		{
-			Render(new ADOReportControl());
+			RenderWithoutErrors(new ADOReportControl());
 			List<string> rows = boxes.Where(t => t.Template.Name == "authorTextBox" || t.Template.Name == "bookTextBox").OrderBy(t => t.Location.Y).Select(t => t.Text).ToList();
 			Assert.That(rows.Take(7), Is.EqualTo(new[] { "Jane Austen", "Pride and Prejudice", "Emma", "Charles Dickens", "Oliver Twist", "A Tale of Two Cities", "Great Expectations" }));
 			Assert.That(rows.Count, Is.EqualTo(13));
@@ -144,7 +140,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void BusinessObjectsShowOrdersWithTheirCustomersAndEmployees()
 		{
-			Render(new BusinessObjectReportControl());
+			RenderWithoutErrors(new BusinessObjectReportControl());
 			int index = Texts("numberTextBox").IndexOf("10311");
 			Assert.That(Texts("customerTextBox")[index], Is.EqualTo(Table("SELECT CompanyName FROM Customers WHERE CustomerID = 'NORDS'").Rows[0][0]));
 			Assert.That(Texts("employeeTextBox")[index], Is.EqualTo(Table("SELECT FirstName || ' ' || LastName FROM Employees e JOIN Orders o ON o.EmployeeID = e.EmployeeID WHERE OrderID = 10311").Rows[0][0]));
@@ -155,7 +151,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void UnboundRepeatsBothBandsByInstanceCount()
 		{
-			Render(new UnBoundReportControl());
+			RenderWithoutErrors(new UnBoundReportControl());
 			List<TextBox> cells = Boxes("productTextBox");
 			Assert.That(cells.Count, Is.EqualTo(81));
 			Assert.That(cells[2 * 9 + 3].Text, Is.EqualTo("3 × 4 = 12"));
@@ -167,7 +163,7 @@ namespace GarteTo.Examples.RSS.Tests
 		{
 			foreach (IReportControl sample in new IReportControl[] { new XMLReportControl(), new DocumentXmlDataSourceControl() })
 			{
-				Render(sample);
+				RenderWithoutErrors(sample);
 				Assert.That(Texts("companyTextBox"), Is.EqualTo(new[] { "Swift Parcel Express", "Harbour Line Cargo", "Northern Freight Post" }));
 				Assert.That(Texts("idTextBox"), Is.EqualTo(new[] { "1", "2", "3" }), "from the attribute");
 			}
@@ -176,7 +172,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void ScriptAddsTheMonthsTable()
 		{
-			Render(new DataFromScriptReportControl());
+			RenderWithoutErrors(new DataFromScriptReportControl());
 			Assert.That(Texts("daysTextBox").Count, Is.EqualTo(12));
 			Assert.That(Texts("daysTextBox")[1], Is.EqualTo(DateTime.DaysInMonth(DateTime.Today.Year, 2).ToString()));
 		}
@@ -184,7 +180,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void CustomTypeDescriptorGivesTheSuppliersProperties()
 		{
-			Render(new CustomTypeDescriptorReportControl());
+			RenderWithoutErrors(new CustomTypeDescriptorReportControl());
 			Assert.That(Texts("companynameTextBox"), Is.EqualTo(Table("SELECT CompanyName FROM Suppliers").Rows.Cast<DataRow>().Select(r => r[0])));
 			Assert.That(Texts("countryTextBox")[0], Is.EqualTo("UK"));
 		}
@@ -193,13 +189,13 @@ namespace GarteTo.Examples.RSS.Tests
 		public void DocumentSqlDataSourceRunsItsQueryAndSurvivesSaving()
 		{
 			DocumentSqlDataSourceControl sample = new DocumentSqlDataSourceControl();
-			Render(sample);
+			RenderWithoutErrors(sample);
 			List<string> expected = Table("SELECT ProductName FROM Products p JOIN Categories c ON c.CategoryID = p.CategoryID ORDER BY c.CategoryName, p.ProductName").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
 			Assert.That(Texts("productTextBox"), Is.EqualTo(expected));
 
 			ReportSlot slot = ((IReportControl)sample).GetReportSlot();
 			slot.SaveReport(slot.LoadReport());
-			Render(sample);
+			RenderWithoutErrors(sample);
 			Assert.That(Texts("productTextBox"), Is.EqualTo(expected), "the designer's save keeps the data source");
 		}
 	}

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -22,30 +20,6 @@ namespace GarteTo.Examples.RSS.Tests
 	[TestFixture]
 	public class DesignerTests : FormTestBase
 	{
-		[TearDown]
-		public void Close()
-		{
-			foreach (Form form in EnumerateForms().ToList())
-				form.Dispose();
-		}
-
-		private static T Show<T>() where T : Control, new()
-		{
-			T sample = new T { Dock = DockStyle.Fill };
-			Form host = new Form { ClientSize = new Size(900, 700) };
-			host.Controls.Add(sample);
-			host.Show();
-			((IReportControl)sample).PrepareData();
-			((IReportControl)sample).GetReportSlot().Prepare();
-			Pump();
-			return sample;
-		}
-
-		private static ToolStripItem Item(Control panel, string text)
-		{
-			return Find<ToolStrip>(panel, s => !(s is StatusStrip)).Items.Cast<ToolStripItem>().Single(i => i.Text == text);
-		}
-
 		/// <summary>The tree of the panel, on its tab brought to the front.</summary>
 		private static TreeView Tree<T>(Control parent) where T : DesignerPanel
 		{
@@ -58,20 +32,15 @@ namespace GarteTo.Examples.RSS.Tests
 		private static void ChangeTitle(Form dialog, string text)
 		{
 			TreeView tree = Tree<DesignerDocumentTree>(dialog);
-			tree.SelectedNode = Flatten(tree.Nodes).First(n => n.Text.StartsWith("titleTextBox"));
+			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text.StartsWith("titleTextBox"));
 			PropertyGrid grid = Find<PropertyGrid>(dialog, g => true);
 			TypeDescriptor.GetProperties(grid.SelectedObject)["Text"].SetValue(grid.SelectedObject, text);
 			Item(Find<DesignerToolBar>(dialog, b => true), "Save").PerformClick();
 		}
 
-		private static IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
-		{
-			return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Flatten(n.Nodes)));
-		}
-
 		private static bool Shows(Document report, string text)
 		{
-			return report.Pages.SelectMany(p => p.Controls).OfType<TextBox>().Any(t => t.Text == text);
+			return Texts(report).Contains(text);
 		}
 
 		[Test]
@@ -79,7 +48,7 @@ namespace GarteTo.Examples.RSS.Tests
 		{
 			MainForm form = StartMainForm();
 			TreeView samples = Get<TreeView>(form, "reportList");
-			samples.SelectedNode = Flatten(samples.Nodes).First(n => n.Text == "End User Designer");
+			samples.SelectedNode = AllNodes(samples.Nodes).First(n => n.Text == "End User Designer");
 			Pump();
 			Control sample = Get<Panel>(form, "hostPanel").Controls[0];
 			bool hidden = false, splash = true;
@@ -88,7 +57,7 @@ namespace GarteTo.Examples.RSS.Tests
 			{
 				hidden = !form.Visible;
 				splash = EnumerateForms().OfType<Splash>().Any();
-				source = Flatten(Tree<DesignerDataSourcesTree>(dialog).Nodes).First().Text;
+				source = AllNodes(Tree<DesignerDataSourcesTree>(dialog).Nodes).First().Text;
 				ChangeTitle(dialog, "Designed customers");
 			};
 			SamplesCenterReportViewer viewer = Find<SamplesCenterReportViewer>(sample, v => true);
@@ -104,13 +73,13 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void CustomDesignerPanelsSelectEditAddCheckAndDelete()
 		{
-			CustomDesignerReportControl sample = Show<CustomDesignerReportControl>();
+			CustomDesignerReportControl sample = ShowRendered<CustomDesignerReportControl>();
 			ReportDesigner designer = Get<ReportDesigner>(sample, "reportDesigner1");
 			MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
 			mouseDown.Invoke(designer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, 60, 0) });
 			Assert.That(designer.SelectedControl.Name, Is.EqualTo("titleTextBox"));
 			TreeView tree = Tree<DesignerDocumentTree>(sample);
-			TreeNode detail = Flatten(tree.Nodes).Single(n => n.Tag is Detail);
+			TreeNode detail = AllNodes(tree.Nodes).Single(n => n.Tag is Detail);
 			tree.SelectedNode = detail;
 			Assert.That(designer.SelectedControl, Is.SameAs(detail.Tag));
 			Assert.That(Find<PropertyGrid>(sample, g => true).SelectedObject, Is.SameAs(detail.Tag));
@@ -134,7 +103,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void EndUserDesignerButtonRunsDesignerOnItsSlot()
 		{
-			EndUserDisignerReportControl sample = Show<EndUserDisignerReportControl>();
+			EndUserDisignerReportControl sample = ShowRendered<EndUserDisignerReportControl>();
 			OnDialog = dialog => ChangeTitle(dialog, "Customers designed");
 			Find<Button>(sample, b => b.Text == "Run designer").PerformClick();
 			Assert.That(SeenDialogs.Single(), Is.InstanceOf<RibbonDesignerForm>());

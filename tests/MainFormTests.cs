@@ -32,16 +32,6 @@ namespace GarteTo.Examples.RSS.Tests
 			form.Dispose();
 		}
 
-		private IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
-		{
-			foreach (TreeNode node in nodes)
-			{
-				yield return node;
-				foreach (TreeNode child in AllNodes(node.Nodes))
-					yield return child;
-			}
-		}
-
 		private TreeNode Node(string text)
 		{
 			return AllNodes(tree.Nodes).First(n => n.Text == text);

@@ -19,42 +19,6 @@ namespace GarteTo.Examples.RSS.Tests
 	[TestFixture]
 	public class RenderingTests : FormTestBase
 	{
-		private Form host;
-
-		[TearDown]
-		public void CloseHost()
-		{
-			if (host != null)
-				host.Dispose();
-			host = null;
-		}
-
-		/// <summary>Shows the sample in a form, so that its buttons click and its OnLoad runs.</summary>
-		private T Show<T>() where T : Control, new()
-		{
-			T sample = new T { Dock = DockStyle.Fill };
-			host = new Form();
-			host.Controls.Add(sample);
-			host.Show();
-			Pump();
-			return sample;
-		}
-
-		/// <summary>Fills the sample's data and renders its slot the way MainForm.RenderReport does.</summary>
-		private static Document Render(IReportControl sample)
-		{
-			sample.PrepareData();
-			ReportSlot slot = sample.GetReportSlot();
-			slot.RenderingError += (sender, e) => e.Handled = true;
-			slot.Prepare();
-			return slot.Document;
-		}
-
-		private static List<string> Texts(Document document)
-		{
-			return document.Pages.SelectMany(p => p.Controls).OfType<TextBox>().Select(t => t.Text).ToList();
-		}
-
 		[Test]
 		public void BuildTemplateInCodeButtonsShowTheProducts()
 		{

@@ -21,7 +21,6 @@ namespace GarteTo.Examples.RSS.Tests
 	public class ReportsSamplesTests : FormTestBase
 	{
 		private IReportControl sample;
-		private List<string> errors;
 
 		[TearDown]
 		public void DisposeSample()
@@ -30,24 +29,10 @@ namespace GarteTo.Examples.RSS.Tests
 		}
 
 		/// <summary>Creates the sample, fills its data and renders its slot, keeping the rendering errors.</summary>
-		private Document Render(Type type, bool create = true)
+		private Document Render(Type type)
 		{
-			if (create)
-			{
-				sample = (IReportControl)Activator.CreateInstance(type);
-				sample.PrepareData();
-			}
-			errors = new List<string>();
-			ReportSlot slot = sample.GetReportSlot();
-			slot.RenderingError += (sender, e) => { errors.Add(e.Exception.Message); e.Handled = true; };
-			slot.Prepare();
-			return slot.Document;
-		}
-
-		/// <summary>The text boxes of the pages, in the order they were printed.</summary>
-		private static List<TextBox> Boxes(Document document)
-		{
-			return document.Pages.SelectMany(p => p.Controls).OfType<TextBox>().ToList();
+			sample = (IReportControl)Activator.CreateInstance(type);
+			return Render(sample);
 		}
 
 		private DataTable Table(string name)
@@ -82,8 +67,8 @@ namespace GarteTo.Examples.RSS.Tests
 		[TestCase(typeof(SalesDetailed2ReportControl), "Daniel Okafor", "15.11 %", "100.00 %")]
 		public void SampleShowsItsData(Type type, params string[] texts)
 		{
-			List<string> shown = Boxes(Render(type)).Select(b => b.Text).ToList();
-			Assert.That(errors, Is.Empty);
+			List<string> shown = Texts(Render(type));
+			Assert.That(RenderingErrors, Is.Empty);
 			Assert.That(shown, Is.SupersetOf(texts));
 		}
 
@@ -153,8 +138,8 @@ namespace GarteTo.Examples.RSS.Tests
 			Assert.That(boxes.Count(b => b.Text != null && b.Text.StartsWith("103")), Is.EqualTo(Table("Orders").Rows.Count));
 
 			Get<ReportManager>(sample, "reportManager1").Reports.Single(s => s.ReportName == "Orders").ReportName = "Other";
-			Render(null, false);
-			Assert.That(errors, Has.Some.Contains("sub-report Orders"));
+			sample.GetReportSlot().Prepare();
+			Assert.That(RenderingErrors, Has.Some.Contains("sub-report Orders"));
 		}
 
 		[Test]

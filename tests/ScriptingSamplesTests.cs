@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GarteTo.Examples.RSS.Core;
 using GarteTo.Reporting.Rendering;
-using GarteTo.Reporting.DOM;
 using NUnit.Framework;
 using TextBox = GarteTo.Reporting.DOM.TextBox;
 
@@ -19,33 +18,10 @@ namespace GarteTo.Examples.RSS.Tests
 	[TestFixture]
 	public class ScriptingSamplesTests : FormTestBase
 	{
-		private Form host;
-
-		[TearDown]
-		public void CloseHost()
-		{
-			if (host != null)
-				host.Dispose();
-			host = null;
-		}
-
-		/// <summary>Shows the sample in a form, fills its data and renders its slot.</summary>
-		private T Render<T>() where T : Control, IReportControl, new()
-		{
-			T sample = new T { Dock = DockStyle.Fill };
-			host = new Form();
-			host.Controls.Add(sample);
-			host.Show();
-			Pump();
-			((IReportControl)sample).PrepareData();
-			((IReportControl)sample).GetReportSlot().Prepare();
-			return sample;
-		}
-
 		/// <summary>The rendered text boxes of the sample's report.</summary>
 		private static List<TextBox> Boxes(IReportControl sample)
 		{
-			return sample.GetReportSlot().Document.Pages.SelectMany(p => p.Controls).OfType<TextBox>().ToList();
+			return Boxes(sample.GetReportSlot().Document);
 		}
 
 		/// <summary>The texts of the rendered boxes made from the detail's first text box, in order.</summary>
@@ -62,7 +38,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void OddAndEvenLinesAlternateTheirStyles()
 		{
-			List<TextBox> lines = Lines(Render<OddLinesReportControl>(), "detail2");
+			List<TextBox> lines = Lines(ShowRendered<OddLinesReportControl>(), "detail2");
 			Assert.That(lines.Count, Is.EqualTo(16));
 			Assert.That(lines.Select(Fill), Is.EqualTo(lines.Select((t, i) => i % 2 == 0 ? Color.White : Color.Lavender)));
 		}
@@ -70,14 +46,14 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void ProductsToReorderAreHighlighted()
 		{
-			List<TextBox> red = Lines(Render<SelectionByColorReportControl>(), "detail2").Where(t => Fill(t) == Color.MistyRose).ToList();
+			List<TextBox> red = Lines(ShowRendered<SelectionByColorReportControl>(), "detail2").Where(t => Fill(t) == Color.MistyRose).ToList();
 			Assert.That(red.Select(t => t.Text), Is.EqualTo(new[] { "Sunrise Orange Juice", "Wild Herb Mustard", "Cultured Butter", "Smoked Atlantic Salmon" }));
 		}
 
 		[Test]
 		public void LocationBindingsPutTheNumbersOnACircle()
 		{
-			List<TextBox> hours = Boxes(Render<LocationChangingReportControl>()).Where(t => t.Template.Name == "textBox1").ToList();
+			List<TextBox> hours = Boxes(ShowRendered<LocationChangingReportControl>()).Where(t => t.Template.Name == "textBox1").ToList();
 			Assert.That(hours.Select(t => t.Text), Is.EqualTo(Enumerable.Range(1, 12).Select(i => i.ToString())));
 			TextBox twelve = hours[11], six = hours[5], three = hours[2];
 			Assert.That(six.Location.X, Is.EqualTo(twelve.Location.X).Within(0.01));
@@ -88,7 +64,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void ManualBuildListsTheProgramFolder()
 		{
-			List<TextBox> lines = Boxes(Render<DirectoryTreeReportControl>()).Where(t => t.Template.Name == "textBox1").ToList();
+			List<TextBox> lines = Boxes(ShowRendered<DirectoryTreeReportControl>()).Where(t => t.Template.Name == "textBox1").ToList();
 			TextBox languages = lines.Single(t => t.Text == "Languages"), exe = lines.Single(t => t.Text.StartsWith("ReportSharpShooterSamplesCenter.exe ("));
 			TextBox deutsch = lines.Single(t => t.Text.StartsWith("Deutsch.xml ("));
 			Assert.That(lines[0].Text, Is.EqualTo(new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name));
@@ -101,7 +77,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void DataManagementSortsAndFiltersTheProducts()
 		{
-			DataManagingReportControl sample = Render<DataManagingReportControl>();
+			DataManagingReportControl sample = ShowRendered<DataManagingReportControl>();
 			Assert.That(Lines(sample, "detail1")[0].Text, Is.EqualTo("Aged Mountain Cheese"));
 			Get<ComboBox>(sample, "sortComboBox").SelectedIndex = 1;
 			Get<CheckBox>(sample, "descendingCheckBox").Checked = true;
@@ -113,7 +89,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void TheEnteredCountryIsPassedAsParameter()
 		{
-			ParametersReportControl sample = Render<ParametersReportControl>();
+			ParametersReportControl sample = ShowRendered<ParametersReportControl>();
 			Assert.That(Lines(sample, "detail1").Select(t => t.Text), Is.EqualTo(new[] { "Alpenblick Feinkost", "Nordsee Handelshaus" }));
 			Get<System.Windows.Forms.TextBox>(sample, "countryTextBox").Text = "sweden";
 			Get<Button>(sample, "showButton").PerformClick();
@@ -124,7 +100,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void TheChosenStyleSheetStylesTheReport()
 		{
-			StyleSheetReportControl sample = Render<StyleSheetReportControl>();
+			StyleSheetReportControl sample = ShowRendered<StyleSheetReportControl>();
 			ComboBox sheets = Get<ComboBox>(sample, "styleSheetComboBox");
 			Assert.That(sheets.Items.Cast<string>(), Is.EqualTo(new[] { "Classic", "Contrast", "Ocean" }));
 			Assert.That(Fill(Boxes(sample).Single(t => t.Text == "Company")), Is.EqualTo(Color.Wheat));
@@ -137,7 +113,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void TheScriptShowsTheHostsMessage()
 		{
-			Assert.That(Boxes(Render<HostingApplicationReportControl>()).Select(t => t.Text), Has.Member(MainForm.GetString()));
+			Assert.That(Boxes(ShowRendered<HostingApplicationReportControl>()).Select(t => t.Text), Has.Member(MainForm.GetString()));
 		}
 	}
 }

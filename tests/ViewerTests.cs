@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -9,7 +8,6 @@ using GarteTo.Reporting.Components;
 using GarteTo.Reporting.DOM;
 using GarteTo.Reporting.View;
 using NUnit.Framework;
-using TextBox = GarteTo.Reporting.DOM.TextBox;
 
 namespace GarteTo.Examples.RSS.Tests
 {
@@ -21,38 +19,9 @@ namespace GarteTo.Examples.RSS.Tests
 	public class ViewerTests : FormTestBase
 	{
 		private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-		private Form host;
-
-		[TearDown]
-		public void Close()
-		{
-			foreach (Form form in EnumerateForms().ToList())
-				form.Dispose();
-			host = null;
-		}
-
-		/// <summary>Shows the sample in a form, fills its data and renders its report as MainForm does.</summary>
-		private T Show<T>() where T : Control, new()
-		{
-			T sample = new T { Dock = DockStyle.Fill };
-			host = new Form { ClientSize = new Size(900, 700) };
-			host.Controls.Add(sample);
-			host.Show();
-			Pump();
-			((IReportControl)sample).PrepareData();
-			((IReportControl)sample).GetReportSlot().Prepare();
-			Pump();
-			return sample;
-		}
-
 		private static ToolStrip ToolBar(Control viewer)
 		{
 			return viewer.Controls.OfType<ToolStrip>().Single(t => !(t is StatusStrip));
-		}
-
-		private static ToolStripItem Item(Control viewer, string text)
-		{
-			return ToolBar(viewer).Items.Cast<ToolStripItem>().Single(i => i.Text == text);
 		}
 
 		private static string Status(Control parent)
@@ -75,7 +44,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void CustomViewerChecklistSwitchesItemsAndItsButtonsDriveTheViewer()
 		{
-			CustomViewerReportControl sample = Show<CustomViewerReportControl>();
+			CustomViewerReportControl sample = ShowRendered<CustomViewerReportControl>();
 			ReportViewer viewer = Get<ReportViewer>(sample, "reportViewer1");
 			CheckedListBox list = Get<CheckedListBox>(sample, "checkedListBox1");
 			foreach (string name in new[] { "ShowPrint", "ShowStatusBar" })
@@ -99,7 +68,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void WindowsFormsViewerPreviewsEitherReportInEachStyle()
 		{
-			WindowsFormViewerReportControl sample = Show<WindowsFormViewerReportControl>();
+			WindowsFormViewerReportControl sample = ShowRendered<WindowsFormViewerReportControl>();
 			ComboBox style = Get<ComboBox>(sample, "previewFormStyle"), report = Get<ComboBox>(sample, "reportComboBox");
 			Button run = Get<Button>(sample, "runViewerButton");
 			string status = null;
@@ -124,13 +93,13 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void LiveReportLinkOpensTheCardAndLogoShowsTheMessage()
 		{
-			LiveReportControl sample = Show<LiveReportControl>();
+			LiveReportControl sample = ShowRendered<LiveReportControl>();
 			SamplesCenterReportViewer viewer = Get<SamplesCenterReportViewer>(sample, "reportViewer1");
 			Document list = ((IReportControl)sample).GetReportSlot().Document;
-			ClickOn(viewer, list.Pages.SelectMany(p => p.Controls).OfType<TextBox>().First(t => t.Text == "Lagom Delikatesser"));
+			ClickOn(viewer, Boxes(list).First(t => t.Text == "Lagom Delikatesser"));
 			Assert.That(SeenDialogs.Single(), Is.TypeOf<PreviewForm>());
 			Document card = Get<ReportManager>(sample, "reportManager1").Reports[1].Document;
-			Assert.That(card.Pages.SelectMany(p => p.Controls).OfType<TextBox>().Select(t => t.Text), Has.Member("Lagom Delikatesser"));
+			Assert.That(Texts(card), Has.Member("Lagom Delikatesser"));
 
 			ClickOn(viewer, list.Pages[0].Controls.OfType<Picture>().Single());
 			Assert.That(SeenDialogs.Count, Is.EqualTo(2));
