@@ -10,6 +10,8 @@ namespace GarteTo.Examples.RSS
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+				DisposeSampleControls(reportList.Nodes);
 			if (disposing && components != null)
 			{
 				components.Dispose();

@@ -131,7 +131,7 @@ namespace GarteTo.Examples.RSS
 				parent.Nodes.Add(node);
 			else
 				reportList.Nodes.Add(node);
-			// The tag keeps the lazily created sample control, so rebuilding the tree drops every
+			// The tag keeps the lazily created sample control, so rebuilding the tree disposes every
 			// cached control and its rendered report.
 			node.Tag = new SampleTag(controlType, description, htmlCodePath, htmlDescriptionPath);
 
@@ -265,6 +265,7 @@ namespace GarteTo.Examples.RSS
 		{
 			// _selectableNodes is cleared together with the nodes. Otherwise navigation indices
 			// would point at nodes from the previous build.
+			DisposeSampleControls(reportList.Nodes);
 			_selectableNodes.Clear();
 			reportList.Nodes.Clear();
 			// Every label and description is looked up in the "Reporting.SamplesCenter" section,
@@ -680,6 +681,8 @@ namespace GarteTo.Examples.RSS
 
 		private void ShowSimlePage(SampleTag tag)
 		{
+			// Only a shown IReportControl sets the active slot again below.
+			activeReportSlot = null;
 			// A non-null ControlType means a sample control is hosted. Otherwise the generic
 			// UsingSamplesCenter panel is shown.
 			if (tag.ControlType != null)
@@ -729,10 +732,12 @@ namespace GarteTo.Examples.RSS
 				// re-laid out.
 				if (curCtrl != ctrl)
 				{
-					// Removing does not dispose the control. It stays cached in its tag for the
-					// next selection.
+					// Removing does not dispose a sample control. It stays cached in its tag for the
+					// next selection; the generic panel is made anew for each folder.
 					if (curCtrl != null)
 						hostPanel.Controls.Remove(curCtrl);
+					if (curCtrl is UsingSamplesCenter)
+						curCtrl.Dispose();
 
 					hostPanel.Controls.Add(ctrl);
 				}
@@ -752,6 +757,19 @@ namespace GarteTo.Examples.RSS
 				UsingSamplesCenter ctrl = new UsingSamplesCenter();
 				hostPanel.Controls.Add(ctrl);
 				ctrl.Dock = DockStyle.Fill;
+			}
+		}
+
+		/// <summary>
+		/// Disposes the sample controls cached in the tags of these nodes and their children; a
+		/// shown one leaves hostPanel with it.
+		/// </summary>
+		private void DisposeSampleControls(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				(node.Tag as SampleTag).Control?.Dispose();
+				DisposeSampleControls(node.Nodes);
 			}
 		}
 

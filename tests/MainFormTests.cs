@@ -116,11 +116,15 @@ namespace GarteTo.Examples.RSS.Tests
 		}
 
 		[Test]
-		public void CloseButtonClosesTheWindow()
+		public void CloseButtonClosesTheWindowAndDisposesTheCachedSamples()
 		{
+			tree.SelectedNode = Node("List");
+			Control list = Hosted;
+			tree.SelectedNode = Node("Grouping");
 			Find<Button>(form, b => b.Text == "Close").PerformClick();
 			Pump();
 			Assert.That(form.IsDisposed || !form.Visible, Is.True);
+			Assert.That(list.IsDisposed, Is.True, "a sample no longer shown is disposed with the window");
 		}
 	}
 }

@@ -7,5 +7,10 @@ namespace ReportSharpShooterSamplesCenter.Controls
 	/// </summary>
 	public class DescriptionText : Label
 	{
+		public DescriptionText()
+		{
+			// A description shows its "&" as it is written, not as a mnemonic.
+			UseMnemonic = false;
+		}
 	}
 }

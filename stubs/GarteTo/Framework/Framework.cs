@@ -56,7 +56,8 @@ namespace GarteTo.Framework.Utilities
 		public void ShowForm()
 		{
 			form.Show();
-			form.Refresh();
+			// The window and its label paint once their messages are handled.
+			Application.DoEvents();
 		}
 
 		/// <summary>Hides and disposes the form.</summary>
