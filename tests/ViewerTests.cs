@@ -124,15 +124,19 @@ namespace GarteTo.Examples.RSS.Tests
 		{
 			MainForm form = StartMainForm();
 			TreeView tree = Get<TreeView>(form, "reportList");
-			tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+			string[] centers = { "Chart samples", "Gauges samples", "OLAP samples" };
+			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text == "Wizard / manual report template building");
 			SamplesCenterReportViewer viewer = Find<SamplesCenterReportViewer>(form, v => true);
-			Assert.That(Item(viewer, "Chart samples").Available, Is.False);
+			Assert.That(centers.Where(c => Item(viewer, c).Available), Is.Empty, "a sample that turns none on");
 			Assert.That(Item(viewer, "Design template").Available, Is.True);
 
-			viewer.RunChartSCEnabled = true;
-			Item(viewer, "Chart samples").PerformClick();
+			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text == "Sales by Country");
+			viewer = Find<SamplesCenterReportViewer>(form, v => true);
+			Assert.That(centers.Where(c => Item(viewer, c).Available), Is.EqualTo(new[] { "OLAP samples" }));
+			Item(viewer, "OLAP samples").PerformClick();
 			Item(viewer, "Design template").PerformClick();
 			Assert.That(SeenDialogs.Skip(1).Select(f => f.GetType().Name), Is.EqualTo(new[] { "MessageBoxForm", "RibbonDesignerForm" }), "after the language dialog: cannot run, then the designer");
+			Assert.That(Get<string>(SeenDialogs[1], "msgbox_text"), Is.EqualTo("Cannot run OLAP Samples Center..."));
 		}
 	}
 }

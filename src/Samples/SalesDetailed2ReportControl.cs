@@ -9,6 +9,11 @@ namespace GarteTo.Examples.RSS
 	[UseTreeImage(TreeImage.Olap)]
 	public class SalesDetailed2ReportControl : SampleReportControl
 	{
+		public SalesDetailed2ReportControl()
+		{
+			reportViewer1.RunOLAPSCEnabled = true;
+		}
+
 		protected override void PrepareData()
 		{
 			new NWindDataSetTableAdapters.OrdersByEmployeeTableAdapter().Fill(nWindDataSet1.OrdersByEmployee);

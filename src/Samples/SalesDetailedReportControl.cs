@@ -9,6 +9,11 @@ namespace GarteTo.Examples.RSS
 	[UseTreeImage(TreeImage.Olap)]
 	public class SalesDetailedReportControl : SampleReportControl
 	{
+		public SalesDetailedReportControl()
+		{
+			reportViewer1.RunOLAPSCEnabled = true;
+		}
+
 		protected override void PrepareData()
 		{
 			new NWindDataSetTableAdapters.OrdersTableAdapter().Fill(nWindDataSet1.Orders);

@@ -7,7 +7,7 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 	/// <summary>
 	/// The report viewer of the samples, with buttons that call the hosting form's
 	/// <see cref="IReportViewerExtension"/>: design the template, and run the Chart, Gauges and
-	/// OLAP samples centers, each shown as its Run...Enabled flag says.
+	/// OLAP samples centers, each shown as its Run...Enabled flag says (hidden until a sample turns it on).
 	/// </summary>
 	public class SamplesCenterReportViewer : ReportViewer
 	{
@@ -17,9 +17,9 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 		private ToolStripButton runChartButton;
 		private ToolStripButton runIMKButton;
 		private ToolStripButton runOLAPButton;
-		private bool runChartSCEnabled = true;
-		private bool runIMKSCEnabled = true;
-		private bool runOLAPSCEnabled = true;
+		private bool runChartSCEnabled;
+		private bool runIMKSCEnabled;
+		private bool runOLAPSCEnabled;
 
 		#endregion
 
@@ -118,6 +118,7 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 			this.runChartButton.Name = "runChartButton";
 			this.runChartButton.Text = "Chart samples";
 			this.runChartButton.ToolTipText = "Run the Chart samples center";
+			this.runChartButton.Visible = false;
 			this.runChartButton.Click += new System.EventHandler(this.runChartButton_Click);
 			// 
 			// runIMKButton
@@ -125,6 +126,7 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 			this.runIMKButton.Name = "runIMKButton";
 			this.runIMKButton.Text = "Gauges samples";
 			this.runIMKButton.ToolTipText = "Run the Gauges samples center";
+			this.runIMKButton.Visible = false;
 			this.runIMKButton.Click += new System.EventHandler(this.runIMKButton_Click);
 			// 
 			// runOLAPButton
@@ -132,6 +134,7 @@ namespace GarteTo.Examples.RSS.Core.Viewer
 			this.runOLAPButton.Name = "runOLAPButton";
 			this.runOLAPButton.Text = "OLAP samples";
 			this.runOLAPButton.ToolTipText = "Run the OLAP samples center";
+			this.runOLAPButton.Visible = false;
 			this.runOLAPButton.Click += new System.EventHandler(this.runOLAPButton_Click);
 			// 
 			// SamplesCenterReportViewer
