@@ -71,6 +71,18 @@ namespace GarteTo.Examples.RSS.Tests
 		}
 
 		[Test]
+		public void LiveReportDesignMasterButtonShowsTheSavedTemplateOnceTheDesignerCloses()
+		{
+			MainForm form = StartMainForm();
+			TreeView samples = Get<TreeView>(form, "reportList");
+			samples.SelectedNode = AllNodes(samples.Nodes).First(n => n.Text == "Live Report");
+			Control sample = Get<Panel>(form, "hostPanel").Controls[0];
+			OnDialog = dialog => ChangeTitle(dialog, "Designed live report");
+			Get<Button>(sample, "designMasterButton").PerformClick();
+			Assert.That(Shows(Find<SamplesCenterReportViewer>(sample, v => true).Source.Document, "Designed live report"));
+		}
+
+		[Test]
 		public void CustomDesignerPanelsSelectEditAddCheckAndDelete()
 		{
 			CustomDesignerReportControl sample = ShowRendered<CustomDesignerReportControl>();

@@ -285,6 +285,9 @@ namespace GarteTo.Reporting.Components
 		/// <summary>The rendered report; null until rendered or after a failed rendering.</summary>
 		public Document Document { get; private set; }
 
+		/// <summary>Set by the designer when it saves a template into this slot.</summary>
+		internal bool TemplateSaved { get; set; }
+
 		/// <summary>An error while rendering.</summary>
 		public event EventHandler<RenderingErrorEventArgs> RenderingError;
 
@@ -351,7 +354,9 @@ namespace GarteTo.Reporting.Components
 		}
 
 		/// <summary>Opens the template in a maximized designer with the manager's data sources, the manager finding
-		/// data sources and sub-reports; modal waits until the designer is closed. Saving there stores the template here.</summary>
+		/// data sources and sub-reports; modal waits until the designer is closed. Saving there stores the template here,
+		/// and once the designer closes the rendered reports of the manager, which may use it as master or sub-report, render
+		/// again, so that their viewers show it.</summary>
 		public virtual void DesignTemplate(bool modal)
 		{
 			global::GarteTo.Reporting.Designer.RibbonUI.RibbonDesignerForm form = new global::GarteTo.Reporting.Designer.RibbonUI.RibbonDesignerForm { WindowState = FormWindowState.Maximized };
@@ -364,6 +369,14 @@ namespace GarteTo.Reporting.Components
 			Document template = LoadReport();
 			if (template != null)
 				form.Designer.AttachDocument(this, template);
+			TemplateSaved = false;
+			form.FormClosed += delegate
+			{
+				if (TemplateSaved)
+					foreach (ReportSlot slot in Manager == null ? new[] { this } : Manager.Reports.ToArray())
+						if (slot.Document != null)
+							slot.RenderDocument();
+			};
 			Form owner = Manager == null ? null : Manager.OwnerForm;
 			if (!modal)
 				form.Show(owner);

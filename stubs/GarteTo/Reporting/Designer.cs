@@ -131,7 +131,10 @@ namespace GarteTo.Reporting.Designer
 		public void Save()
 		{
 			if (Slot != null && Document != null)
+			{
 				Slot.SaveReport(Document);
+				Slot.TemplateSaved = true;
+			}
 		}
 
 		#region Editing
