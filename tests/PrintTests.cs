@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,12 +36,31 @@ namespace GarteTo.Examples.RSS.Tests
 					customers.Rows.Add(values);
 				}
 			ReportSlot slot = ((IReportControl)sample).GetReportSlot();
-			PreviewPrintController sheets = new PreviewPrintController();
+			SameGraphicsController sheets = new SameGraphicsController();
 			// As the sample's "Print without dialog" does, unrendered: the document renders it first.
 			using (ReportPrintDocument document = new ReportPrintDocument { PrinterSettings = new PrinterSettings(), Source = slot, PrintController = sheets })
 				document.Print();
 			Assert.That(slot.Document.Pages.Count, Is.GreaterThan(1));
-			Assert.That(sheets.GetPreviewPageInfo().Length, Is.EqualTo(slot.Document.Pages.Count));
+			Assert.That(sheets.Transforms.Count, Is.EqualTo(slot.Document.Pages.Count));
+			Assert.That(sheets.Transforms.Distinct(), Has.Exactly(1).Items, "every sheet drawn from the same transform");
+		}
+
+		/// <summary>Hands every sheet the same graphics, as Mono's printer controller does, and keeps the transform
+		/// each sheet leaves.</summary>
+		private class SameGraphicsController : PrintController
+		{
+			private readonly Graphics graphics = Graphics.FromImage(new Bitmap(10, 10));
+			public readonly List<string> Transforms = new List<string>();
+
+			public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+			{
+				return graphics;
+			}
+
+			public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+			{
+				Transforms.Add(string.Join(" ", graphics.Transform.Elements) + " " + graphics.PageUnit);
+			}
 		}
 
 		[Test]

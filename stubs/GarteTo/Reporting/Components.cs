@@ -465,15 +465,18 @@ namespace GarteTo.Reporting.Components
 		}
 
 		/// <summary>Draws the next page in 1/100 inch, as it is laid out. A preview sheet is drawn in its own unit (1/100
-		/// inch); a printer's in points scaled by 0.72, as libgdiplus draws texts there in points whatever the page unit.</summary>
+		/// inch); a printer's in points scaled by 0.72, as libgdiplus draws texts there in points whatever the page unit.
+		/// Mono hands every sheet of a job the same graphics, so each is drawn from the state it was handed.</summary>
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
+			System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
 			if (!PrintController.IsPreview)
 			{
 				e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
 				e.Graphics.ScaleTransform(0.72f, 0.72f);
 			}
 			Rendering.PagePainter.Draw(e.Graphics, printed.Pages[next++]);
+			e.Graphics.Restore(state);
 			e.HasMorePages = next < printed.Pages.Count;
 			base.OnPrintPage(e);
 		}
