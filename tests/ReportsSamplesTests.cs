@@ -149,7 +149,7 @@ namespace GarteTo.Examples.RSS.Tests
 			TreeView contents = Get<TreeView>(Get<Control>(sample, "reportViewer1"), "outline");
 			Assert.That(contents.Nodes.Cast<TreeNode>().Select(n => n.Text), Is.EqualTo(Table("Customers").Select().Select(c => c["CompanyName"].ToString().Substring(0, 1)).Distinct().OrderBy(l => l)));
 			foreach (TreeNode node in contents.Nodes)
-				Assert.That(document.Pages[(int)node.Tag].Controls.OfType<TextBox>().Count(b => b.Bookmark == node.Text), Is.EqualTo(1), node.Text);
+				Assert.That(document.Pages[((Tuple<int, float>)node.Tag).Item1].Controls.OfType<TextBox>().Count(b => b.Bookmark == node.Text), Is.EqualTo(1), node.Text);
 		}
 
 		[Test]

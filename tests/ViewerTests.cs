@@ -8,6 +8,7 @@ using GarteTo.Reporting.Components;
 using GarteTo.Reporting.DOM;
 using GarteTo.Reporting.View;
 using NUnit.Framework;
+using TextBox = GarteTo.Reporting.DOM.TextBox;
 
 namespace GarteTo.Examples.RSS.Tests
 {
@@ -104,6 +105,25 @@ namespace GarteTo.Examples.RSS.Tests
 			ClickOn(viewer, list.Pages[0].Controls.OfType<Picture>().Single());
 			Assert.That(SeenDialogs.Count, Is.EqualTo(2));
 			Assert.That(SeenDialogs[1], Is.Not.InstanceOf<PreviewForm>(), "the message, not a card");
+		}
+
+		[Test]
+		public void ContentsBringEachBookmarkedRowIntoViewAt150Percent()
+		{
+			ReportViewer viewer = Get<ReportViewer>(ShowRendered<BookmarksAndHyperlinksReportControl>(), "reportViewer1");
+			Get<ToolStripComboBox>(viewer, "scaleBox").SelectedItem = "150%";
+			Item(viewer, "Contents").PerformClick();
+			Pump();
+			TreeView contents = Get<TreeView>(viewer, "outline");
+			Control pages = viewer.Controls.OfType<Panel>().Single();
+			float scale = (float)typeof(ReportViewer).GetField("scale", Private).GetValue(viewer);
+			foreach (TreeNode node in contents.Nodes)
+			{
+				contents.SelectedNode = node;
+				Rectangle r = (Rectangle)typeof(ReportViewer).GetMethod("PageRect", Private).Invoke(viewer, new object[] { viewer.PageIndex });
+				TextBox box = viewer.Source.Document.Pages[viewer.PageIndex].Controls.OfType<TextBox>().Single(b => b.Bookmark == node.Text);
+				Assert.That(r.Y + (float)box.Location.Y * scale, Is.InRange(0, pages.ClientSize.Height - (float)box.Size.Y * scale), node.Text);
+			}
 		}
 
 		[Test]

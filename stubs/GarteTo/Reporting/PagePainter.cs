@@ -13,6 +13,14 @@ namespace GarteTo.Reporting.Rendering
 		/// <summary>The font of text boxes without one.</summary>
 		public static readonly FontDescriptor DefaultFont = new FontDescriptor("Arial", 10);
 
+		// Measures in 1/100 inch at 96 dpi, as the layout does.
+		private static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
+
+		static PagePainter()
+		{
+			measure.ScaleTransform(measure.DpiX / 100, measure.DpiY / 100);
+		}
+
 		/// <summary>Calls <paramref name="visit"/> for each visible text box and picture under the page, with its
 		/// bounds on the page in 1/100 inch: the locations of the controls holding it are added.</summary>
 		public static void Walk(ReportControl page, Action<ReportControl, RectangleF> visit)
@@ -68,8 +76,8 @@ namespace GarteTo.Reporting.Rendering
 		/// <summary>Draws the page's controls: fills, texts in their fonts and alignments, pictures. The graphics must
 		/// draw in 1/100 inch: on a pixel graphics, a ScaleTransform of DpiX / 100 and DpiY / 100 (times any zoom), as
 		/// libgdiplus draws nothing with the Inch page unit. Fonts are sized in world units, so they follow the scale.
-		/// Texts are not clipped to their boxes (libgdiplus would cut the accents of capitals). The page background is
-		/// left as it is.</summary>
+		/// Texts wrap where they do at 96 dpi (see <see cref="Wrapped"/>) and are not clipped to their boxes
+		/// (libgdiplus would cut the accents of capitals). The page background is left as it is.</summary>
 		public static void Draw(Graphics graphics, Page page)
 		{
 			Walk(page, delegate(ReportControl control, RectangleF bounds)
@@ -90,9 +98,25 @@ namespace GarteTo.Reporting.Rendering
 				FontDescriptor descriptor = FontOf(box);
 				using (Font font = new Font(descriptor.Name, descriptor.Size * 100 / 72, descriptor.Style, GraphicsUnit.World))
 				using (Brush brush = new SolidBrush(ColorOf(box.TextFill, Color.Black)))
-				using (StringFormat format = new StringFormat(StringFormatFlags.NoClip) { Alignment = Align(box.TextAlign, true), LineAlignment = Align(box.TextAlign, false) })
-					graphics.DrawString(box.Text, font, brush, bounds, format);
+				using (StringFormat format = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap) { Alignment = Align(box.TextAlign, true), LineAlignment = Align(box.TextAlign, false) })
+					graphics.DrawString(Wrapped(box.Text, font, bounds.Width), font, brush, bounds, format);
 			});
+		}
+
+		/// <summary>The text with a line break wherever it wraps in the width at 96 dpi. libgdiplus fits the letters to
+		/// the pixels of the scale drawn at, which widens a text at some zooms so that it would wrap into more lines.</summary>
+		private static string Wrapped(string text, Font font, float width)
+		{
+			List<string> lines = new List<string>();
+			// Room for one line and not two: LineLimit leaves out the lines that do not fit whole.
+			SizeF room = new SizeF(width, measure.MeasureString("X", font).Height * 1.5f);
+			using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+				for (int fitted, filled; text.Length > 0; text = text.Substring(Math.Max(1, fitted)))
+				{
+					measure.MeasureString(text, font, room, format, out fitted, out filled);
+					lines.Add(text.Substring(0, Math.Max(1, fitted)).TrimEnd());
+				}
+			return string.Join("\n", lines);
 		}
 	}
 }

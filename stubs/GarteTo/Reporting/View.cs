@@ -161,7 +161,7 @@ namespace GarteTo.Reporting.View
 				if (e.KeyCode == Keys.Enter)
 					Actions["Find"].ExecuteAction();
 			};
-			outline.AfterSelect += (s, e) => PageIndex = (int)e.Node.Tag;
+			outline.AfterSelect += (s, e) => ScrollTo((Tuple<int, float>)e.Node.Tag);
 			pages.Paint += (s, e) => PaintPages(e.Graphics, e.ClipRectangle);
 			pages.Resize += delegate { LayoutPages(); };
 			pages.Scroll += delegate { TrackScroll(); };
@@ -359,9 +359,9 @@ namespace GarteTo.Reporting.View
 			pageBox.Items.Clear();
 			pageBox.Items.AddRange(Enumerable.Range(1, PageCount).Select(n => (object)n).ToArray());
 			for (int i = 0; i < PageCount; i++)
-				foreach (TextBox box in Placed(document.Pages[i]).Select(p => p.Key).OfType<TextBox>())
-					if (!string.IsNullOrEmpty(box.Bookmark))
-						outline.Nodes.Add(new TreeNode(box.Bookmark) { Tag = i });
+				foreach (KeyValuePair<ReportControl, RectangleF> p in Placed(document.Pages[i]))
+					if (!string.IsNullOrEmpty((p.Key as TextBox)?.Bookmark))
+						outline.Nodes.Add(new TreeNode(((TextBox)p.Key).Bookmark) { Tag = Tuple.Create(i, p.Value.Top) });
 			FillExportItems();
 			LayoutPages();
 		}
@@ -451,8 +451,7 @@ namespace GarteTo.Reporting.View
 				if (box != null && (box.Text ?? "").IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
 				{
 					found = box;
-					PageIndex = x.Page;
-					pages.AutoScrollPosition = new Point(-pages.AutoScrollPosition.X, rects[x.Page].Y + (int)(x.Top * scale) - pages.ClientSize.Height / 2);
+					ScrollTo(Tuple.Create(x.Page, x.Top));
 					pages.Invalidate();
 					return;
 				}
@@ -460,6 +459,13 @@ namespace GarteTo.Reporting.View
 			found = null;
 			pages.Invalidate();
 			status.Text = "\"" + text + "\" not found";
+		}
+
+		/// <summary>Shows the page of a place (its index and its top on the page in 1/100 inch) with the place in the middle of the window.</summary>
+		private void ScrollTo(Tuple<int, float> place)
+		{
+			PageIndex = place.Item1;
+			pages.AutoScrollPosition = new Point(-pages.AutoScrollPosition.X, rects[place.Item1].Y + (int)(place.Item2 * scale) - pages.ClientSize.Height / 2);
 		}
 
 		private void ClickAt(Point point)
