@@ -65,6 +65,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[TestCase(typeof(SalesByCountryReportControl), "January 2024", "1,063.50")]
 		[TestCase(typeof(SalesDetailedReportControl), "London: Bluewater Provisions", "1,799.50")]
 		[TestCase(typeof(SalesDetailed2ReportControl), "Daniel Okafor", "15.11 %", "100.00 %")]
+		[TestCase(typeof(SalesByProductReportControl), "Beverages", "Alpine Mineral Water", "2,696.00", "14,512.12")]
 		public void SampleShowsItsData(Type type, params string[] texts)
 		{
 			List<string> shown = Texts(Render(type));
