@@ -389,7 +389,7 @@ namespace GarteTo.Reporting.Rendering
 		{
 			if (string.IsNullOrEmpty(box.Text))
 				return 0;
-			using (Font font = box.Font == null ? (Font)Control.DefaultFont.Clone() : box.Font.CreateFont())
+			using (Font font = PagePainter.FontOf(box).CreateFont())
 				return measure.MeasureString(box.Text, font, (int)(box.Size.X * measure.DpiX / 100)).Height * 100 / measure.DpiY;
 		}
 
