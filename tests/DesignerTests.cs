@@ -47,10 +47,7 @@ namespace GarteTo.Examples.RSS.Tests
 		public void SamplesViewerDesignButtonOpensDesignerAndShowsTheSavedChange()
 		{
 			MainForm form = StartMainForm();
-			TreeView samples = Get<TreeView>(form, "reportList");
-			samples.SelectedNode = AllNodes(samples.Nodes).First(n => n.Text == "End User Designer");
-			Pump();
-			Control sample = Get<Panel>(form, "hostPanel").Controls[0];
+			Control sample = SelectNode(form, "End User Designer");
 			bool hidden = false, splash = true;
 			string source = null;
 			OnDialog = dialog =>
@@ -73,10 +70,7 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void LiveReportDesignMasterButtonShowsTheSavedTemplateOnceTheDesignerCloses()
 		{
-			MainForm form = StartMainForm();
-			TreeView samples = Get<TreeView>(form, "reportList");
-			samples.SelectedNode = AllNodes(samples.Nodes).First(n => n.Text == "Live Report");
-			Control sample = Get<Panel>(form, "hostPanel").Controls[0];
+			Control sample = SelectNode(StartMainForm(), "Live Report");
 			OnDialog = dialog => ChangeTitle(dialog, "Designed live report");
 			Get<Button>(sample, "designMasterButton").PerformClick();
 			Assert.That(Shows(Find<SamplesCenterReportViewer>(sample, v => true).Source.Document, "Designed live report"));

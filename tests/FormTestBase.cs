@@ -80,6 +80,15 @@ namespace GarteTo.Examples.RSS.Tests
 			return form;
 		}
 
+		/// <summary>Selects the main form's first tree node of that text, as a click does, and gives the control it shows.</summary>
+		protected static Control SelectNode(MainForm form, string text)
+		{
+			TreeView tree = Get<TreeView>(form, "reportList");
+			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text == text);
+			Pump();
+			return Get<Panel>(form, "hostPanel").Controls[0];
+		}
+
 		/// <summary>Shows the sample in a form of its own, so that its buttons click and its OnLoad runs.</summary>
 		protected static T Show<T>() where T : Control, new()
 		{

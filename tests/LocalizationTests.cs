@@ -91,8 +91,7 @@ namespace GarteTo.Examples.RSS.Tests
 		public void LocalizationSampleShowsAndSwitchesTheLanguage()
 		{
 			form = StartMainForm();
-			Tree.SelectedNode = Tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Using").Nodes.Cast<TreeNode>().First(n => n.Text == "Localization");
-			Control sample = Get<Panel>(form, "hostPanel").Controls[0];
+			Control sample = SelectNode(form, "Localization");
 			ComboBox languages = Get<ComboBox>(sample, "languageComboBox");
 			Assert.That(languages.SelectedItem, Is.SameAs(Language.DefaultLanguage));
 			Assert.That(languages.Items.Cast<Language>().Select(l => l.Name), Is.EqualTo(new[] { "English", "Deutsch" }));

@@ -106,8 +106,7 @@ namespace GarteTo.Examples.RSS.Tests
 		public void BadBindingsDoNotStopMainFormsRender()
 		{
 			MainForm form = StartMainForm();
-			TreeView tree = Get<TreeView>(form, "reportList");
-			tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Print");
+			SelectNode(form, "Print");
 			InlineReportSlot slot = (InlineReportSlot)Get<ReportSlot>(form, "activeReportSlot");
 			slot.DocumentStream = slot.DocumentStream.Replace("dataBand1[&quot;Phone&quot;]", "dataBand1[&quot;Phone&quot;].Nope()")
 				.Replace("dataBand1[&quot;City&quot;]", "dataBand1[&quot;Nope&quot;]");

@@ -130,9 +130,7 @@ namespace GarteTo.Examples.RSS.Tests
 		public void PreviewInWindowShowsTheActiveReportMaximized()
 		{
 			MainForm form = StartMainForm();
-			TreeView tree = Get<TreeView>(form, "reportList");
-			tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
-			IReportSource active = ((IReportControl)Get<Panel>(form, "hostPanel").Controls[0]).GetReportSlot();
+			IReportSource active = ((IReportControl)SelectNode(form, "List")).GetReportSlot();
 			string shown = null;
 			OnDialog = preview => shown = (Find<ReportViewer>(preview, v => true).Source == active) + " " + Status(preview);
 			Get<Button>(form, "previewInWindowButton").PerformClick();
@@ -143,15 +141,12 @@ namespace GarteTo.Examples.RSS.Tests
 		public void SamplesViewerButtonsFollowTheirFlagsAndCallTheMainForm()
 		{
 			MainForm form = StartMainForm();
-			TreeView tree = Get<TreeView>(form, "reportList");
 			string[] centers = { "Chart samples", "Gauges samples", "OLAP samples" };
-			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text == "Wizard / manual report template building");
-			SamplesCenterReportViewer viewer = Find<SamplesCenterReportViewer>(form, v => true);
+			SamplesCenterReportViewer viewer = Find<SamplesCenterReportViewer>(SelectNode(form, "Wizard / manual report template building"), v => true);
 			Assert.That(centers.Where(c => Item(viewer, c).Available), Is.Empty, "a sample that turns none on");
 			Assert.That(Item(viewer, "Design template").Available, Is.True);
 
-			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text == "Sales by Country");
-			viewer = Find<SamplesCenterReportViewer>(form, v => true);
+			viewer = Find<SamplesCenterReportViewer>(SelectNode(form, "Sales by Country"), v => true);
 			Assert.That(centers.Where(c => Item(viewer, c).Available), Is.EqualTo(new[] { "OLAP samples" }));
 			Item(viewer, "OLAP samples").PerformClick();
 			Item(viewer, "Design template").PerformClick();

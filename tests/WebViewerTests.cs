@@ -19,13 +19,7 @@ namespace GarteTo.Examples.RSS.Tests
 		/// <summary>Starts the main form and selects each web sample, returning the hosted controls.</summary>
 		private Control[] OpenSamples(MainForm form)
 		{
-			TreeNode output = Get<TreeView>(form, "reportList").Nodes.Cast<TreeNode>().Single(n => n.Nodes.Cast<TreeNode>().Any(c => c.Text == Samples[0]));
-			return Samples.Select(text =>
-			{
-				Get<TreeView>(form, "reportList").SelectedNode = output.Nodes.Cast<TreeNode>().Single(n => n.Text == text);
-				Pump();
-				return Get<Panel>(form, "hostPanel").Controls[0];
-			}).ToArray();
+			return Samples.Select(text => SelectNode(form, text)).ToArray();
 		}
 
 		[Test]
