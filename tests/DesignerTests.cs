@@ -29,7 +29,7 @@ namespace GarteTo.Examples.RSS.Tests
 		}
 
 		/// <summary>Selects the title in the document tree, sets its text in the property grid, saves.</summary>
-		private static void ChangeTitle(Form dialog, string text)
+		private static void ChangeTitle(Control dialog, string text)
 		{
 			TreeView tree = Tree<DesignerDocumentTree>(dialog);
 			tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Text.StartsWith("titleTextBox"));
@@ -104,6 +104,17 @@ namespace GarteTo.Examples.RSS.Tests
 			Item(Find<DesignerToolBar>(sample, b => true), "Delete").PerformClick();
 			Assert.That(((Detail)detail.Tag).Controls, Has.No.Member(added));
 			Assert.That(errors.Items[0], Is.EqualTo("No errors."));
+		}
+
+		[Test]
+		public void CustomDesignerSaveShowsInPreviewInWindowAtOnce()
+		{
+			MainForm form = StartMainForm();
+			ChangeTitle(SelectNode(form, "Custom End User Designer"), "Customers (custom designer)");
+			Document previewed = null;
+			OnDialog = preview => previewed = Find<GarteTo.Reporting.View.ReportViewer>(preview, v => true).Source.Document;
+			Get<Button>(form, "previewInWindowButton").PerformClick();
+			Assert.That(Shows(previewed, "Customers (custom designer)"));
 		}
 
 		[Test]

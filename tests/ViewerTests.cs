@@ -115,15 +115,24 @@ namespace GarteTo.Examples.RSS.Tests
 			Item(viewer, "Contents").PerformClick();
 			Pump();
 			TreeView contents = Get<TreeView>(viewer, "outline");
-			Control pages = viewer.Controls.OfType<Panel>().Single();
+			Panel pages = viewer.Controls.OfType<Panel>().Single();
 			float scale = (float)typeof(ReportViewer).GetField("scale", Private).GetValue(viewer);
-			foreach (TreeNode node in contents.Nodes)
+			System.Action<TreeNode> inView = node =>
 			{
-				contents.SelectedNode = node;
 				Rectangle r = (Rectangle)typeof(ReportViewer).GetMethod("PageRect", Private).Invoke(viewer, new object[] { viewer.PageIndex });
 				TextBox box = viewer.Source.Document.Pages[viewer.PageIndex].Controls.OfType<TextBox>().Single(b => b.Bookmark == node.Text);
 				Assert.That(r.Y + (float)box.Location.Y * scale, Is.InRange(0, pages.ClientSize.Height - (float)box.Size.Y * scale), node.Text);
+			};
+			foreach (TreeNode node in contents.Nodes)
+			{
+				contents.SelectedNode = node;
+				inView(node);
 			}
+			// A click on the last node, still selected, once the view is scrolled back up, scrolls to it again.
+			TreeNode selected = contents.SelectedNode;
+			pages.AutoScrollPosition = Point.Empty;
+			typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(contents, new object[] { new TreeNodeMouseClickEventArgs(selected, MouseButtons.Left, 1, 5, 5) });
+			inView(selected);
 		}
 
 		[Test]

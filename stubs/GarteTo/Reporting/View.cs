@@ -161,7 +161,13 @@ namespace GarteTo.Reporting.View
 				if (e.KeyCode == Keys.Enter)
 					Actions["Find"].ExecuteAction();
 			};
-			outline.AfterSelect += (s, e) => ScrollTo((Tuple<int, float>)e.Node.Tag);
+			// A click scrolls to the node's bookmark also when the node is already selected; a selection by other means scrolls too.
+			outline.AfterSelect += (s, e) =>
+			{
+				if (e.Action != TreeViewAction.ByMouse)
+					ScrollTo((Tuple<int, float>)e.Node.Tag);
+			};
+			outline.NodeMouseClick += (s, e) => ScrollTo((Tuple<int, float>)e.Node.Tag);
 			pages.Paint += (s, e) => PaintPages(e.Graphics, e.ClipRectangle);
 			pages.Resize += delegate { LayoutPages(); };
 			pages.Scroll += delegate { TrackScroll(); };
