@@ -373,9 +373,7 @@ namespace GarteTo.Reporting.Components
 			form.FormClosed += delegate
 			{
 				if (TemplateSaved)
-					foreach (ReportSlot slot in Manager == null ? new[] { this } : Manager.Reports.ToArray())
-						if (slot.Document != null)
-							slot.RenderDocument();
+					RenderSavedTemplate();
 			};
 			Form owner = Manager == null ? null : Manager.OwnerForm;
 			if (!modal)
@@ -383,6 +381,15 @@ namespace GarteTo.Reporting.Components
 			else
 				using (form)
 					form.ShowDialog(owner);
+		}
+
+		/// <summary>Renders again the reports of the manager that are rendered (this slot alone without a manager), as
+		/// each may use the template saved here as master or sub-report.</summary>
+		internal void RenderSavedTemplate()
+		{
+			foreach (ReportSlot slot in Manager == null ? new[] { this } : Manager.Reports.ToArray())
+				if (slot.Document != null)
+					slot.RenderDocument();
 		}
 
 		/// <summary>Raises <see cref="HyperlinkClick"/>.</summary>

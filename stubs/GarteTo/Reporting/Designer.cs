@@ -127,16 +127,17 @@ namespace GarteTo.Reporting.Designer
 			DocumentChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		/// <summary>Writes the template into its slot, so that the slot's next rendering shows it. A rendered slot is rendered
-		/// again at once unless the designer is in a designer window, whose opener renders once the window closes.</summary>
+		/// <summary>Writes the template into its slot, so that the slot's next rendering shows it. The rendered reports of the
+		/// slot's manager render again at once unless the designer is in a designer window, whose opener renders once the
+		/// window closes.</summary>
 		public void Save()
 		{
 			if (Slot != null && Document != null)
 			{
 				Slot.SaveReport(Document);
 				Slot.TemplateSaved = true;
-				if (Slot.Document != null && !(ParentForm is RibbonUI.RibbonDesignerForm))
-					Slot.RenderDocument();
+				if (!(ParentForm is RibbonUI.RibbonDesignerForm))
+					Slot.RenderSavedTemplate();
 			}
 		}
 
