@@ -70,7 +70,7 @@ namespace GarteTo.Examples.RSS
 				// A missing or empty ProductLocation starts nothing and leaves the link enabled.
 				if (!string.IsNullOrEmpty(path))
 				{
-					Process.Start(Path.Combine(path, @"Samples\ShartShooter Reports\CSharp\WebDemo\WebDemo.sln"));
+					Process.Start(Path.Combine(path, @"Samples\SharpShooter Reports\CSharp\WebDemo\WebDemo.sln"));
 				}
 			}
 

@@ -47,7 +47,7 @@ namespace GarteTo.Examples.RSS {
                 }
                 // An absent or empty ProductLocation opens nothing and leaves the link enabled.
                 if (!string.IsNullOrEmpty(reporting_programfiles_samples)) {
-                    System.Diagnostics.Process.Start(@Path.Combine(reporting_programfiles_samples, @"Samples\ShartShooter Reports\CSharp\WebDemo\WebDemo.sln"));
+                    System.Diagnostics.Process.Start(@Path.Combine(reporting_programfiles_samples, @"Samples\SharpShooter Reports\CSharp\WebDemo\WebDemo.sln"));
                 }
             } catch {
                 // Any failure lands here: a missing registry key leaves rk null, so GetValue

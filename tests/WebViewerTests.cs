@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -55,17 +58,54 @@ namespace GarteTo.Examples.RSS.Tests
 			}
 		}
 
-		[Test]
-		public void RunWebDemoLinkDisablesItselfWithoutProductLocation()
+		private const string ProductKey = @"Software\Alvolia Software\SharpShooter Reports";
+
+		/// <summary>Clicks each web sample's "Run WebDemo" link and returns whether it is still enabled.</summary>
+		private static bool[] ClickRunWebDemo()
 		{
-			Assume.That(Registry.LocalMachine.OpenSubKey(@"Software\Alvolia Software\SharpShooter Reports"), Is.Null);
-			foreach (Type type in new[] { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) })
+			return new[] { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) }.Select(type =>
+			{
 				using (Control control = (Control)Activator.CreateInstance(type))
 				{
 					LinkLabel link = Get<LinkLabel>(control, "runWebDemoLinkLabel");
 					typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-					Assert.That(link.Enabled, Is.False, type.Name);
+					return link.Enabled;
 				}
+			}).ToArray();
+		}
+
+		[Test]
+		public void RunWebDemoLinkDisablesItselfWithoutProductLocation()
+		{
+			Assume.That(Registry.LocalMachine.OpenSubKey(ProductKey), Is.Null);
+			Assert.That(ClickRunWebDemo(), Is.All.False);
+		}
+
+		[Test]
+		public void RunWebDemoLinkStartsTheWebDemoUnderProductLocation()
+		{
+			Assume.That(Registry.LocalMachine.OpenSubKey(ProductKey), Is.Null);
+			// The demo solution is a script here, so that starting it runs it and leaves a line.
+			string location = Path.Combine(Path.GetTempPath(), "rss-product"), ran = Path.Combine(location, "ran");
+			string solution = Path.Combine(location, "Samples/SharpShooter Reports/CSharp/WebDemo/WebDemo.sln");
+			Directory.CreateDirectory(Path.GetDirectoryName(solution));
+			File.Delete(ran);
+			File.WriteAllText(solution, "#!/bin/sh\necho >> '" + ran + "'\n");
+			Process.Start("chmod", "+x '" + solution + "'").WaitForExit();
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ProductKey))
+				key.SetValue("ProductLocation", location);
+			try
+			{
+				Assert.That(ClickRunWebDemo(), Is.All.True);
+				for (int i = 0; i < 100 && (!File.Exists(ran) || File.ReadAllLines(ran).Length < 3); i++)
+					Thread.Sleep(100);
+				Assert.That(File.ReadAllLines(ran), Has.Length.EqualTo(3), "each link started the demo");
+			}
+			finally
+			{
+				Registry.LocalMachine.DeleteSubKeyTree(ProductKey);
+				Directory.Delete(location, true);
+			}
 		}
 	}
 }
