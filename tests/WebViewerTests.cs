@@ -18,6 +18,7 @@ namespace GarteTo.Examples.RSS.Tests
 	public class WebViewerTests : FormTestBase
 	{
 		private static readonly string[] Samples = { "Web forms viewer", "JavaScript viewer", "Silverlight viewer" };
+		private static readonly Type[] SampleTypes = { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) };
 
 		/// <summary>Starts the main form and selects each web sample, returning the hosted controls.</summary>
 		private Control[] OpenSamples(MainForm form)
@@ -32,7 +33,7 @@ namespace GarteTo.Examples.RSS.Tests
 			{
 				SeenDialogs.Clear();
 				Control[] controls = OpenSamples(form);
-				Assert.That(controls.Select(c => c.GetType()), Is.EqualTo(new[] { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) }));
+				Assert.That(controls.Select(c => c.GetType()), Is.EqualTo(SampleTypes));
 				Assert.That(SeenDialogs, Is.Empty, "no error box");
 				Assert.That(Get<GroupBox>(controls[2], "groupBox1").Text, Does.Contain("Silverlight"));
 			}
@@ -63,7 +64,7 @@ namespace GarteTo.Examples.RSS.Tests
 		/// <summary>Clicks each web sample's "Run WebDemo" link and returns whether it is still enabled.</summary>
 		private static bool[] ClickRunWebDemo()
 		{
-			return new[] { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) }.Select(type =>
+			return SampleTypes.Select(type =>
 			{
 				using (Control control = (Control)Activator.CreateInstance(type))
 				{
