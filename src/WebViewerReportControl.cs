@@ -37,20 +37,20 @@ namespace GarteTo.Examples.RSS {
         }
 
         private void runWebDemoLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            var skey_secondtry = @"Software\Alvolia Software\SharpShooter Reports";
-            var reporting_programfiles_samples = string.Empty;
+            var registryKeyPath = @"Software\Alvolia Software\SharpShooter Reports";
+            var path = string.Empty;
             try {
                 using (
-                    var rk = Registry.LocalMachine.OpenSubKey(
-                        skey_secondtry)) {
-                    reporting_programfiles_samples = (string)rk.GetValue("ProductLocation");
+                    var registryKey = Registry.LocalMachine.OpenSubKey(
+                        registryKeyPath)) {
+                    path = (string)registryKey.GetValue("ProductLocation");
                 }
                 // An absent or empty ProductLocation opens nothing and leaves the link enabled.
-                if (!string.IsNullOrEmpty(reporting_programfiles_samples)) {
-                    System.Diagnostics.Process.Start(@Path.Combine(reporting_programfiles_samples, @"Samples\SharpShooter Reports\CSharp\WebDemo\WebDemo.sln"));
+                if (!string.IsNullOrEmpty(path)) {
+                    System.Diagnostics.Process.Start(Path.Combine(path, @"Samples\SharpShooter Reports\CSharp\WebDemo\WebDemo.sln"));
                 }
             } catch {
-                // Any failure lands here: a missing registry key leaves rk null, so GetValue
+                // Any failure lands here: a missing registry key leaves registryKey null, so GetValue
                 // throws, and a non-string value fails the cast. The link is then disabled so it
                 // is not retried.
                 this.runWebDemoLinkLabel.Enabled = false;
