@@ -98,9 +98,8 @@ namespace GarteTo.Examples.RSS
         }
 
         // срабатывает при переключиении между TabPage в TabControl
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabControl1_SelectedPageChanged(object sender, EventArgs e)
         {
-            // Wired to SelectedPageChanged in InitializeComponent despite the handler's name.
             this.SetupReportViewer(true);
         }
 
@@ -440,7 +439,7 @@ namespace GarteTo.Examples.RSS
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(859, 104);
             this.tabControl1.TabIndex = 1;
-            this.tabControl1.SelectedPageChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabControl1.SelectedPageChanged += new System.EventHandler(this.tabControl1_SelectedPageChanged);
             // 
             // reportViewer1
             // 

@@ -124,7 +124,7 @@ namespace GarteTo.Examples.RSS
 
 		#region Event handling
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void designMasterButton_Click(object sender, System.EventArgs e)
 		{
 			masterReport.DesignTemplate(true);
 			IReportViewerExtension form = this.FindForm() as IReportViewerExtension;
@@ -257,7 +257,7 @@ namespace GarteTo.Examples.RSS
             this.designMasterButton.Size = new System.Drawing.Size(139, 24);
             this.designMasterButton.TabIndex = 8;
             this.designMasterButton.Values.Text = "Design Master Template";
-            this.designMasterButton.Click += new System.EventHandler(this.button1_Click);
+            this.designMasterButton.Click += new System.EventHandler(this.designMasterButton_Click);
             // 
             // designChildButton
             // 

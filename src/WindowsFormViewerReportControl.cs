@@ -91,7 +91,7 @@ namespace GarteTo.Examples.RSS
             return form;
         }
 
-        private void PreviewInWindowBtn_Click(object sender, EventArgs e)
+        private void runViewerButton_Click(object sender, EventArgs e)
         {
             if (ShowDialogCheckBox.Checked)
             {
@@ -261,7 +261,7 @@ namespace GarteTo.Examples.RSS
 	     this.runViewerButton.Size = new System.Drawing.Size(72, 24);
 	     this.runViewerButton.TabIndex = 10;
 	     this.runViewerButton.Values.Text = "Run viewer";
-	     this.runViewerButton.Click += new System.EventHandler(this.PreviewInWindowBtn_Click);
+	     this.runViewerButton.Click += new System.EventHandler(this.runViewerButton_Click);
 	     // 
 	     // reportComboBox
 	     // 
