@@ -41,7 +41,7 @@ namespace GarteTo.Examples.RSS
             wizard.MeasureUnit = Unit.Centimeter;
             // The gap and field widths are in centimeters because MeasureUnit is set to Centimeter
             // above.
-            wizard.ColumnsGap = (float)0.5;
+            wizard.ColumnsGap = 0.5F;
             wizard.ColumnsCount = 2;
             DataWizardInfo dataWizardInfo = new DataWizardInfo();
             wizard.DataSections.Add(dataWizardInfo);
@@ -56,7 +56,7 @@ namespace GarteTo.Examples.RSS
             fieldWizardInfo = new FieldWizardInfo();
             fieldWizardInfo.Title = "Unit price";
             fieldWizardInfo.DataMember = "UnitPrice";
-            fieldWizardInfo.Width = (float)3.5;
+            fieldWizardInfo.Width = 3.5F;
             dataWizardInfo.Fields.Add(fieldWizardInfo);
 
             this.inlineReportSlot1.SaveReport(wizard.BuildTemplate());
@@ -128,7 +128,7 @@ namespace GarteTo.Examples.RSS
             textBox.Location = new Vector(1.5,0).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.Size = new Vector(5.5,0.5).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.Text = "Product";
-            textBox.Font = new FontDescriptor("Microsoft Sans Serif", (float)9.75);
+            textBox.Font = new FontDescriptor("Microsoft Sans Serif", 9.75F);
             textBox.TextAlign = ContentAlignment.MiddleLeft;
             textBox.Fill = new SolidFill(Color.FromArgb(156, 177, 199));
             textBox.TextFill = new SolidFill(Color.White);
@@ -141,7 +141,7 @@ namespace GarteTo.Examples.RSS
             textBox.Location = new Vector(7,0).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.Size = new Vector(3.5,0.5).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.Text = "Unit price";
-            textBox.Font = new FontDescriptor("Microsoft Sans Serif", (float)9.75);
+            textBox.Font = new FontDescriptor("Microsoft Sans Serif", 9.75F);
             textBox.TextAlign = ContentAlignment.MiddleRight;
             textBox.Fill = new SolidFill(Color.FromArgb(156, 177, 199));
             textBox.TextFill = new SolidFill(Color.White);
@@ -163,7 +163,7 @@ namespace GarteTo.Examples.RSS
             // This is script text, run as C# because of the ScriptLanguage setting above. It reads
             // the ProductName column of the band's current row.
             textBox.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"ProductName\"]"));
-            textBox.Font = new FontDescriptor("Microsoft Sans Serif", (float)9.75);
+            textBox.Font = new FontDescriptor("Microsoft Sans Serif", 9.75F);
             textBox.TextFill = new SolidFill(Color.FromArgb(29, 46, 66));
             textBox.TextAlign = ContentAlignment.MiddleLeft;
             textBox.CanGrow = textBox.CanShrink = textBox.GrowToBottom = true;
@@ -174,7 +174,7 @@ namespace GarteTo.Examples.RSS
             textBox.Location = new Vector(7,0).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.Size = new Vector(3.5,0.5).ConvertUnits(Unit.Centimeter, Unit.InternalUnit);
             textBox.DataBindings.Add(new ReportDataBinding("Value", "dataBand1[\"UnitPrice\"]"));
-            textBox.Font = new FontDescriptor("Microsoft Sans Serif", (float)9.75);
+            textBox.Font = new FontDescriptor("Microsoft Sans Serif", 9.75F);
             textBox.TextFill = new SolidFill(Color.FromArgb(29, 46, 66));
             textBox.TextAlign = ContentAlignment.MiddleRight;
             textBox.CanGrow = textBox.CanShrink = textBox.GrowToBottom = true;

@@ -548,9 +548,7 @@ namespace GarteTo.Examples.RSS
         {
             // TXT has no designer-created filter. A new CSV-type filter is built from the factory
             // on every click.
-            var txtFilterFactory = (ExportFilterFactory)TxtExportFilterFactory.Factory;
-            var txtExportFilter = (CsvExportFilter)txtFilterFactory.CreateFilter();
-            RunExport(txtExportFilter, "Txt.txt");
+            RunExport(TxtExportFilterFactory.Factory.CreateFilter(), "Txt.txt");
         }
 
         private void xlsxButton_Click(object sender, System.EventArgs e)

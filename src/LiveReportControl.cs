@@ -89,7 +89,7 @@ namespace GarteTo.Examples.RSS
         #endregion
 
 
-        private void reportViewer1_ViewObjectClick(object Sender, GarteTo.Reporting.View.ReportViewEventArgs e)
+        private void reportViewer1_ViewObjectClick(object sender, GarteTo.Reporting.View.ReportViewEventArgs e)
         {
             // Only picture clicks are consumed; other objects keep the viewer's own handling.
             if (e.Control is GarteTo.Reporting.DOM.Picture)
@@ -102,17 +102,17 @@ namespace GarteTo.Examples.RSS
         private void designMasterButton_Click(object sender, EventArgs e)
         {
             this.inlineReportSlot1.DesignTemplate(true);     
-            // The hosting form must implement IReportViewerExtension; otherwise viewer is null and
+            // The hosting form must implement IReportViewerExtension; otherwise form is null and
             // ResetStyle throws.
-            var viewer = this.FindForm() as IReportViewerExtension;
-            viewer.ResetStyle();
+            var form = this.FindForm() as IReportViewerExtension;
+            form.ResetStyle();
         }
 
         private void designChildButton_Click(object sender, EventArgs e)
         {
             this.inlineReportSlot2.DesignTemplate(true);
-            var viewer = this.FindForm() as IReportViewerExtension;
-            viewer.ResetStyle();
+            var form = this.FindForm() as IReportViewerExtension;
+            form.ResetStyle();
         }
 
 

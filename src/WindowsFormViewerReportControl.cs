@@ -86,9 +86,7 @@ namespace GarteTo.Examples.RSS
             // takes the report source. The "as" cast gives null for a type that does not implement
             // IPreviewForm.
             var types = new[] {typeof(GarteTo.Reporting.View.PreviewForm), typeof(GarteTo.Reporting.View.V6.PreviewForm), typeof(GarteTo.Reporting.View.V6.ModernPreviewForm)};
-            var type = types[index];
-            var form = (Activator.CreateInstance(type, source) as IPreviewForm);
-            return form;
+            return Activator.CreateInstance(types[index], source) as IPreviewForm;
         }
 
         private void runViewerButton_Click(object sender, EventArgs e)
