@@ -45,7 +45,7 @@ namespace GarteTo.Examples.RSS
 		{
 			// The splash goes up before InitializeComponent, so it is visible while the form and
 			// its components are being built. It is hidden later by OnLoad, MainForm_Shown or
-			// desugnerForm_Shown, whichever runs first.
+			// designerForm_Shown, whichever runs first.
 			Splash splForm = new Splash();
 			splForm.BindLocalization();
 			_splashFormHelper = new SplashFormHelper(splForm);
@@ -57,16 +57,16 @@ namespace GarteTo.Examples.RSS
 			ModernFrameworkFormFactory.RegisterFactory(GetType());
 			// The export filters are constructed here in the constructor, before any sample report
 			// can be rendered or exported.
-			RegistredExportFilters();
+			RegisterExportFilters();
 		}
 
-		#region Export FIlters registration
+		#region Export filters registration
 
 		/// <summary>
 		/// Each filter is constructed only for the side effect of its constructor. The instances
 		/// are not kept, and the designer fields of the same types are never assigned here.
 		/// </summary>
-		private void RegistredExportFilters()
+		private void RegisterExportFilters()
 		{
 			new GarteTo.Reporting.Export.Csv.CsvExportFilter();
 			new GarteTo.Reporting.Export.ExcelXml.ExcelXmlExportFilter();
@@ -80,7 +80,7 @@ namespace GarteTo.Examples.RSS
 			new GarteTo.Reporting.Export.Rtf.RtfExportFilter();
 		}
 
-		#endregion Export FIlters registration
+		#endregion Export filters registration
 
 		/// <summary>  
 		/// The main entry point for the application.
@@ -431,11 +431,11 @@ namespace GarteTo.Examples.RSS
 				Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "Custom Type Descriptor", "In this example, in order to dynamically create the properties list, the inheritance from the ICustomTypeDescriptor is used."),
 				NodeType.Sample, "CustomTypeDescriptor_code.html", "CustomTypeDescriptor_desc.html");
 
-			TreeNode documnetDataSources = AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumnetDataSources", "Document Data Sources"), null, dataSources, Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumnetDataSourcesDescription", "This section includes samples which demonstrates the use of the data sources which are set in the report template."));
-			AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentSQLDataSource", "Document SQL Data Source"), typeof(DocumentSqlDataSourceControl), documnetDataSources,
+			TreeNode documentDataSources = AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumnetDataSources", "Document Data Sources"), null, dataSources, Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumnetDataSourcesDescription", "This section includes samples which demonstrates the use of the data sources which are set in the report template."));
+			AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentSQLDataSource", "Document SQL Data Source"), typeof(DocumentSqlDataSourceControl), documentDataSources,
 				Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentSQLDataSourceDescription", "This example demonstrates the use of the data source which id set in the document template.Realization notes: Please pay attention to the Document.DataSources property. "),
 				NodeType.Sample, "DocumentSqlDataSource_code.html", "DocumentSqlDataSource_desc.html");
-			AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentXMLDataSource", "Document XML Data Source"), typeof(DocumentXmlDataSourceControl), documnetDataSources,
+			AddNode(Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentXMLDataSource", "Document XML Data Source"), typeof(DocumentXmlDataSourceControl), documentDataSources,
 				Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "DocumentXMLDataSourceDescription", "This example demonstrates the use of the XML data source which is set in the document template.Realization notes: Please pay attention to the Document.DataSources property."),
 				NodeType.Sample, "DocumentXmlDataSource_code.html", "DocumentXmlDataSource_desc.html");
 
@@ -588,8 +588,8 @@ namespace GarteTo.Examples.RSS
 				ISamplesCenterAdditionManager manager = GetManager(asm);
 				// The folder node is added before the structure is read, so a failure inside
 				// BuildInTree can leave a partly filled folder.
-				TreeNode ndFW = AddNode(nodeName, null, null, "", NodeType.Folder, "", "");
-				BuildInTree(ndFW, manager.GetTreeStructure());
+				TreeNode ndAddition = AddNode(nodeName, null, null, "", NodeType.Folder, "", "");
+				BuildInTree(ndAddition, manager.GetTreeStructure());
 			}
 			catch (BadImageFormatException)
 			{
@@ -651,11 +651,11 @@ namespace GarteTo.Examples.RSS
 					// page. Each visible one sets SelectedPage, so the last one wins: the sample
 					// page for samples, and the description page for folders that have one.
 					ShowCodePage(tag);
-					ShowDiscriptionPage(tag);
+					ShowDescriptionPage(tag);
 
 					// tag is not null-checked. Nodes built by AddNode always carry a SampleTag.
 					descriptionLabel.Text = tag.Description;
-					ShowSimlePage(tag);
+					ShowSamplePage(tag);
 					// Button state is derived from the node's position among samples, so it is
 					// updated on every selection, including folders.
 					SetNextPreviousButtonState(e.Node);
@@ -679,7 +679,7 @@ namespace GarteTo.Examples.RSS
 			tabPanel.Button.NextButtonDisplay = (nodeIndex == -1 || nodeIndex >= (_selectableNodes.Count - 1)) ? ButtonDisplay.ShowDisabled : ButtonDisplay.ShowEnabled;
 		}
 
-		private void ShowSimlePage(SampleTag tag)
+		private void ShowSamplePage(SampleTag tag)
 		{
 			// Only a shown IReportControl sets the active slot again below.
 			activeReportSlot = null;
@@ -694,7 +694,7 @@ namespace GarteTo.Examples.RSS
 				{
 					// While the control is built, the form caption serves as a progress line. It
 					// is restored once the control is built.
-					string labelText = Text;
+					string caption = Text;
 					Text = Language.CurrentLanguage.GetString("Reporting.SamplesCenter", "CreatingNewControl", "Creating new control...");
 					// The control is created once per tag and cached below, so later selections
 					// reuse it and its rendered report.
@@ -710,7 +710,7 @@ namespace GarteTo.Examples.RSS
 						RenderReport();
 					}
 
-					Text = labelText;
+					Text = caption;
 					ctrl.Dock = DockStyle.Fill;
 					tag.Control = ctrl;
 				}
@@ -781,7 +781,7 @@ namespace GarteTo.Examples.RSS
 			return Utilites.GetHtmlSamplesPath() == null || fileName == null || !File.Exists(Utilites.GetHtmlSamplesPath() + fileName);
 		}
 
-		private void ShowDiscriptionPage(SampleTag tag)
+		private void ShowDescriptionPage(SampleTag tag)
 		{
 			if (IsNotVisiblePage(tag.HtmlDescription))
 			{
@@ -929,7 +929,7 @@ namespace GarteTo.Examples.RSS
 				using (RibbonDesignerForm designer = new RibbonDesignerForm())
 				{
 					designer.WindowState = FormWindowState.Maximized;
-					designer.Shown += new EventHandler(desugnerForm_Shown);
+					designer.Shown += new EventHandler(designerForm_Shown);
 					designer.Owner = this;
 
 					if (reportSlot.Manager != null)
@@ -942,10 +942,8 @@ namespace GarteTo.Examples.RSS
 						designer.Designer.SubReportsResolver = reportSlot.Manager;
 						designer.Designer.DataSourceResolver = reportSlot.Manager;
 					}
-					GarteTo.Reporting.DOM.Document doc = null;
-
 					// A null document leaves the designer open with nothing attached.
-					doc = reportSlot.LoadReport();
+					GarteTo.Reporting.DOM.Document doc = reportSlot.LoadReport();
 
 					if (doc != null)
 					{
@@ -980,7 +978,7 @@ namespace GarteTo.Examples.RSS
 		/// <summary>
 		/// The splash is hidden as soon as the designer window appears, not when it closes.
 		/// </summary>
-		private void desugnerForm_Shown(object sender, EventArgs e)
+		private void designerForm_Shown(object sender, EventArgs e)
 		{
 			if (_splashFormHelper != null)
 			{
