@@ -13,7 +13,7 @@ namespace GarteTo.Reporting.Export.OpenXML
 	{
 		private const string Main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
 		private const string Relationships = "http://schemas.openxmlformats.org/package/2006/relationships";
-		private const string Types = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
+		private const string RelationshipTypes = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/";
 
 		/// <summary>Writes the package: content types, relationships, workbook and worksheet.</summary>
 		protected override void Write(Document document, Stream stream)
@@ -24,9 +24,9 @@ namespace GarteTo.Reporting.Export.OpenXML
 					+ "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
 					+ "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>"
 					+ "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
-				Part(zip, "_rels/.rels", "<Relationships xmlns=\"" + Relationships + "\"><Relationship Id=\"rId1\" Type=\"" + Types + "officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
-				Part(zip, "xl/workbook.xml", "<workbook xmlns=\"" + Main + "\" xmlns:r=\"" + Types.TrimEnd('/') + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-				Part(zip, "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"" + Relationships + "\"><Relationship Id=\"rId1\" Type=\"" + Types + "worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+				Part(zip, "_rels/.rels", "<Relationships xmlns=\"" + Relationships + "\"><Relationship Id=\"rId1\" Type=\"" + RelationshipTypes + "officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+				Part(zip, "xl/workbook.xml", "<workbook xmlns=\"" + Main + "\" xmlns:r=\"" + RelationshipTypes.TrimEnd('/') + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+				Part(zip, "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"" + Relationships + "\"><Relationship Id=\"rId1\" Type=\"" + RelationshipTypes + "worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
 				using (XmlWriter writer = XmlWriter.Create(zip.CreateEntry("xl/worksheets/sheet1.xml").Open()))
 				{
 					List<List<Cell>> rows = new List<List<Cell>>();
