@@ -84,9 +84,9 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void ChartsSizeTheirBarsByTheValues()
 		{
-			ChartTypesReportControl chart = new ChartTypesReportControl();
-			RenderWithoutErrors(chart);
-			Assert.That(Get<SamplesCenterReportViewer>(chart, "reportViewer1").RunChartSCEnabled, Is.True);
+			ChartTypesReportControl sample = new ChartTypesReportControl();
+			RenderWithoutErrors(sample);
+			Assert.That(Get<SamplesCenterReportViewer>(sample, "reportViewer1").RunChartSCEnabled, Is.True);
 			TextBox column = Boxes("columnTextBox")[15], stock = Boxes("stockTextBox")[1], onOrder = Boxes("onOrderTextBox")[1];
 			Assert.That(column.Size.Y, Is.EqualTo(125), "Tiger Prawns, 62.50");
 			Assert.That(column.Location.Y + column.Size.Y, Is.EqualTo(Boxes("columnTextBox")[0].Location.Y + Boxes("columnTextBox")[0].Size.Y), "on one base line");
@@ -106,9 +106,9 @@ namespace GarteTo.Examples.RSS.Tests
 		[Test]
 		public void InstrumentsShowStockAndDiscountShares()
 		{
-			InstrumentationTypesControl types = new InstrumentationTypesControl();
-			RenderWithoutErrors(types);
-			Assert.That(Get<SamplesCenterReportViewer>(types, "reportViewer1").RunIMKSCEnabled, Is.True);
+			InstrumentationTypesControl sample = new InstrumentationTypesControl();
+			RenderWithoutErrors(sample);
+			Assert.That(Get<SamplesCenterReportViewer>(sample, "reportViewer1").RunIMKSCEnabled, Is.True);
 			Assert.That(Texts("digitalTextBox")[2], Is.EqualTo("120"));
 			Assert.That(((SolidFill)Boxes("lampTextBox")[5].Fill).Color, Is.EqualTo(Color.Red), "Wild Herb Mustard: 0 in stock");
 			Assert.That(((SolidFill)Boxes("lampTextBox")[0].Fill).Color, Is.EqualTo(Color.LimeGreen));

@@ -19,7 +19,7 @@ namespace GarteTo.Examples.RSS.Tests
 	/// </summary>
 	public abstract class FormTestBase
 	{
-		/// <summary>The titles of the modal dialogs closed while a test ran.</summary>
+		/// <summary>The modal dialogs closed while a test ran.</summary>
 		protected readonly List<Form> SeenDialogs = new List<Form>();
 
 		/// <summary>How the next modal dialog is answered.</summary>
@@ -154,7 +154,7 @@ namespace GarteTo.Examples.RSS.Tests
 
 		protected static T Get<T>(object target, string field)
 		{
-			for (System.Type type = target.GetType(); ; type = type.BaseType)
+			for (Type type = target.GetType(); ; type = type.BaseType)
 			{
 				FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 				if (info != null)

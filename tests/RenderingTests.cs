@@ -13,7 +13,7 @@ using TextBox = GarteTo.Reporting.DOM.TextBox;
 namespace GarteTo.Examples.RSS.Tests
 {
 	/// <summary>
-	/// The first-commit samples' reports, rendered as MainForm renders them: the sample fills its
+	/// The samples' reports, rendered as MainForm renders them: the sample fills its
 	/// data, its slot is prepared with rendering errors marked handled, and the document is read.
 	/// </summary>
 	[TestFixture]
@@ -107,7 +107,7 @@ namespace GarteTo.Examples.RSS.Tests
 		{
 			MainForm form = StartMainForm();
 			SelectNode(form, "Print");
-			InlineReportSlot slot = (InlineReportSlot)Get<ReportSlot>(form, "activeReportSlot");
+			InlineReportSlot slot = Get<InlineReportSlot>(form, "activeReportSlot");
 			slot.DocumentStream = slot.DocumentStream.Replace("dataBand1[&quot;Phone&quot;]", "dataBand1[&quot;Phone&quot;].Nope()")
 				.Replace("dataBand1[&quot;City&quot;]", "dataBand1[&quot;Nope&quot;]");
 			typeof(MainForm).GetMethod("RenderReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);

@@ -24,7 +24,7 @@ namespace GarteTo.Examples.RSS.Tests
 			return Boxes(sample.GetReportSlot().Document);
 		}
 
-		/// <summary>The texts of the rendered boxes made from the detail's first text box, in order.</summary>
+		/// <summary>The rendered boxes made from the detail's first text box, in order.</summary>
 		private static List<TextBox> Lines(IReportControl sample, string detail)
 		{
 			return Boxes(sample).Where(t => t.Template.Parent.Name == detail && t.Template.Parent.Controls[0] == t.Template).ToList();

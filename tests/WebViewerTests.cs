@@ -20,7 +20,7 @@ namespace GarteTo.Examples.RSS.Tests
 		private static readonly string[] Samples = { "Web forms viewer", "JavaScript viewer", "Silverlight viewer" };
 		private static readonly Type[] SampleTypes = { typeof(WebViewerReportControl), typeof(JavaScriptViewerReportControl), typeof(SilverlightViewerReportControl) };
 
-		/// <summary>Starts the main form and selects each web sample, returning the hosted controls.</summary>
+		/// <summary>Selects each web sample in the main form, returning the hosted controls.</summary>
 		private Control[] OpenSamples(MainForm form)
 		{
 			return Samples.Select(text => SelectNode(form, text)).ToArray();
