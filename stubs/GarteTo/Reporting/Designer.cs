@@ -591,8 +591,7 @@ namespace GarteTo.Reporting.Designer
 			ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
 			foreach (Type type in ReportDesigner.ToolTypes)
 			{
-				Type added = type;
-				strip.Items.Add(type.Name, null, delegate { if (Designer != null) Designer.AddControl(added); });
+				strip.Items.Add(type.Name, null, delegate { if (Designer != null) Designer.AddControl(type); });
 			}
 			Controls.Add(strip);
 		}

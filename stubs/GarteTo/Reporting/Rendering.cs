@@ -543,8 +543,7 @@ namespace GarteTo.Reporting.Rendering
 		{
 			CompilerParameters parameters = new CompilerParameters { GenerateInMemory = true };
 			parameters.ReferencedAssemblies.AddRange(new[] { "System.dll", "System.Core.dll", "System.Data.dll", "System.Drawing.dll", "System.Windows.Forms.dll", "System.Xml.dll" });
-			Assembly entry = Assembly.GetEntryAssembly();
-			foreach (Assembly assembly in new[] { typeof(Renderer).Assembly, baseType.Assembly, entry }.Concat(Loaded()))
+			foreach (Assembly assembly in new[] { typeof(Renderer).Assembly, baseType.Assembly, Assembly.GetEntryAssembly() }.Concat(Loaded()))
 				if (assembly != null && !parameters.ReferencedAssemblies.Contains(assembly.Location))
 					parameters.ReferencedAssemblies.Add(assembly.Location);
 			return parameters;

@@ -430,8 +430,7 @@ namespace GarteTo.Reporting.View
 			exportButton.DropDownItems.Clear();
 			foreach (Type type in ExportFilter.Registered)
 			{
-				Type filterType = type;
-				exportButton.DropDownItems.Add(type.Name.Replace("ExportFilter", ""), null, delegate { Try(() => Export(filterType)); });
+				exportButton.DropDownItems.Add(type.Name.Replace("ExportFilter", ""), null, delegate { Try(() => Export(type)); });
 			}
 		}
 

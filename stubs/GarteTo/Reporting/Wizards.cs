@@ -112,7 +112,7 @@ namespace GarteTo.Reporting.Wizards
 			}
 			for (int i = 0; i < DataSections.Count; i++, y += 2 * RowHeight)
 			{
-				string band = "dataBand" + (i + 1);
+				string bandName = "dataBand" + (i + 1);
 				Header titles = new Header { Name = "header" + (i + 1), RepeatEveryColumn = true, Size = new Vector(width, RowHeight) };
 				Detail detail = new Detail { Name = "detail" + (i + 1), CanGrow = true, Location = new Vector(0, RowHeight), Size = titles.Size };
 				double x = Margin;
@@ -121,13 +121,13 @@ namespace GarteTo.Reporting.Wizards
 					double w = Unit.Convert(field.Width, MeasureUnit, Unit.InternalUnit);
 					titles.Controls.Add(NewText(x, 0, w, RowHeight, field.Title, 10));
 					TextBox value = NewText(x, 0, w, RowHeight, null, 0);
-					value.DataBindings.Add(new ReportDataBinding("Value", band + "[\"" + field.DataMember + "\"]"));
+					value.DataBindings.Add(new ReportDataBinding("Value", bandName + "[\"" + field.DataMember + "\"]"));
 					detail.Controls.Add(value);
 					x += w;
 				}
 				page.Controls.Add(new DataBand
 				{
-					Name = band,
+					Name = bandName,
 					DataSource = DataSections[i].DataSource,
 					ColumnsCount = ColumnsCount,
 					ColumnsGap = Unit.Convert(ColumnsGap, MeasureUnit, Unit.InternalUnit),
