@@ -150,10 +150,10 @@ namespace GarteTo.Reporting.Rendering
 			DataBandRow scope = open.LastOrDefault(r => Holds(r.Band, total) && scopes.ContainsKey(r));
 			if (scope != null)
 				return Sum(total, scope.Band, scopes[scope]);
-			DataBand top = null;
+			DataBand outermost = null;
 			for (ReportControl parent = total.Parent; parent != null; parent = parent.Parent)
-				top = parent as DataBand ?? top;
-			return top == null ? 0 : Sum(total, top, Rows(top));
+				outermost = parent as DataBand ?? outermost;
+			return outermost == null ? 0 : Sum(total, outermost, Rows(outermost));
 		}
 
 		/// <summary>The total over the given rows of a band that holds the total's band.</summary>
