@@ -119,12 +119,12 @@ namespace GarteTo.Examples.RSS
             {                
                 PropertyInfo[] pis = reportViewer1.GetType().GetProperties();
 
-                foreach (object text in this.checkedListBox1.Items)
+                foreach (object item in this.checkedListBox1.Items)
                 {
-                    string itemText = text.ToString();
+                    string itemText = item.ToString();
                     // Items are matched against ReportViewer property names by exact text, so each
                     // entry must be spelled like a bool property of the viewer.
-                    bool mark = this.checkedListBox1.CheckedItems.IndexOf(text) >= 0;
+                    bool mark = this.checkedListBox1.CheckedItems.IndexOf(item) >= 0;
 
                     foreach (PropertyInfo pi in pis)
                     {
